@@ -1,0 +1,78 @@
+using System;
+using MySql.Data.MySqlClient;
+using System.Windows.Forms;
+
+
+namespace Velmevan.Classes
+{
+    class Greske
+    {
+
+        private MySqlConnection con;
+        private string connStr = "host=203.0.113.36;Connect Timeout=300000;user=fi_velmevan;password=DB_PASSWORD;database=fi_knjigovodje;";
+
+        private string _opisGreske;
+        public string OPIS
+        {
+            get { return _opisGreske; }
+            set { _opisGreske = value; }
+
+        }
+        private string _idKorisnika;
+        public string IDKORISNIKA
+        {
+            get { return _idKorisnika; }
+            set { _idKorisnika = value; }
+
+        }
+
+        private string _vrijeme;
+        public string VRIJEME
+        {
+            get { return _vrijeme; }
+            set { _vrijeme = value; }
+
+        }
+        private void SpajanjeMysql()
+        {
+            try
+            {
+                con = new MySql.Data.MySqlClient.MySqlConnection(connStr);
+                con.Open();
+            }
+            catch (Exception ex)
+            {
+                Exception myNewEx = new System.Exception("Greška prilikom spajanja na server. Greška: " + ex.Message, ex);
+            }
+        }
+
+        public void upisiGresku(string opis, string idKorisnika, string vrijeme)
+        {
+            SpajanjeMysql();
+            string cstring = opis.ToString().Replace(@"\", "*");
+
+            string opis0 = cstring.Replace("'", "-");
+            string query = "INSERT INTO greske(opis, idKorisnika, vrijeme) VALUES (@opis, @idKorisnika, @vrijeme)";
+
+
+            MySqlCommand cmd = new MySqlCommand(query, con);
+            cmd.Parameters.AddWithValue("@opis", opis0);
+            cmd.Parameters.AddWithValue("@idKorisnika", idKorisnika);
+            cmd.Parameters.AddWithValue("@vrijeme", vrijeme);
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Nije moguće upisati gresku!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+
+    }
+}

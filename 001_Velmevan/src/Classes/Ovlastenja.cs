@@ -1,0 +1,132 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using MySql.Data.MySqlClient;
+
+
+namespace Velmevan.Classes
+{
+    /// <summary>
+    /// Checks whether a user's assigned municipalities cover the municipality that was entered.
+    /// </summary>
+    class Ovlastenja
+    {
+        MySqlConnection con;
+        string connStr = "host=203.0.113.10;Connect Timeout=300000;user=db_user;password=DB_PASSWORD;database=fi_knjigovodje;";
+        MySqlDataAdapter da = new MySqlDataAdapter();
+
+
+        private int _idKorisnika;
+        private string _ovlastenje;
+        private string _opstina, _opstinaU;
+
+        public int IDKorisnika
+        {
+            get
+            {
+                return _idKorisnika;
+            }
+
+            set
+            {
+                _idKorisnika = value;
+            }
+        }
+        public string Ovlastenje
+        {
+            get
+            {
+                return _ovlastenje;
+            }
+            set
+            {
+                _ovlastenje = value;
+            }
+        }
+        public string Opstina
+        {
+            get
+            {
+                return _opstina;
+            }
+
+            set
+            {
+                _opstina = value;
+            }
+
+        }
+        public string OpstinaUnesena
+        {
+            get
+            {
+                return _opstinaU;
+            }
+
+            set
+            {
+                _opstinaU = value;
+            }
+
+        }
+
+        /// <summary>
+        /// Loads the user's municipality list from korisnici into Opstina. If no row is found,
+        /// Opstina keeps its previous value, which may be null.
+        /// </summary>
+        public void uzmiOpstinu()
+        {
+            SpajanjeMysql();
+
+
+            MySqlCommand cmd = new MySqlCommand("select opstina from korisnici where ID = @id", con);
+            cmd.Parameters.AddWithValue("@id", IDKorisnika.ToString());
+
+
+            cmd.ExecuteNonQuery();
+            MySqlDataReader dr = cmd.ExecuteReader();
+
+            while (dr.Read())
+            {
+
+                Opstina = dr["opstina"].ToString();
+
+
+            }
+        }
+        public bool ispisiOpstinu()
+        {
+
+            // Opstina is a comma-separated list of codes, and "000" grants every municipality.
+            string[] tokens = Opstina.Split(',');
+            // Uses a substring test: the check passes when any token appears anywhere inside
+            // OpstinaUnesena, not only when it matches exactly.
+            if(Opstina == "000" || tokens.Any(s => OpstinaUnesena.Contains(s)))
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        private void SpajanjeMysql()
+        {
+
+            try
+            {
+                con = new MySqlConnection(connStr);
+                con.Open();
+            }
+            catch (Exception)
+            {
+
+                MessageBox.Show("Greška prilikom spajanja na server!!!");
+            }
+        }
+
+     
+    }
+}

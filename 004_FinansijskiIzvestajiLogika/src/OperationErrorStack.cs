@@ -1,0 +1,17 @@
+using GeneralErrorHandler;
+using Evaluator;
+
+namespace FinansijskiIzvestaji.Logika
+{
+    /// <summary>
+    /// Local name for the general error stack, so code in this namespace uses this type instead of
+    /// GeneralErrorHandler.OperationErrorStack.
+    /// </summary>
+    public class OperationErrorStack:GeneralErrorHandler.OperationErrorStack
+    {
+        public OperationErrorStack():base()
+        {
+
+        }
+    }
+}
