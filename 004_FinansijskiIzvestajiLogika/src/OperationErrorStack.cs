@@ -1,5 +1,4 @@
 using GeneralErrorHandler;
-using Evaluator;
 
 namespace FinansijskiIzvestaji.Logika
 {

@@ -9,7 +9,7 @@ namespace FinansijskiIzvestaji.Logika.Controllers
     {
         //KLIJENT//
         private static DBFactory.DataProviderType dataProvider = DBFactory.DataProviderType.MySql;
-        protected static string connectionString = @"Server=203.0.113.10;Database=reportsdb;Connect Timeout=300000;Password=<password>;User id=appuser; ";
+        protected static string connectionString = Postavke.ConnectionString;
 
         // statička metoda koja popunjava statičke parametre vrste izveštaja, vrste posla i šeme izveštaja u FI Logic
         // zanemaruje već popunjene static parametre
@@ -33,7 +33,7 @@ namespace FinansijskiIzvestaji.Logika.Controllers
         // šifrarnik obuhvata i pravna lica i fizička lica 
         // šifrarnici baratanje "datapopunjeni" atributom 
         // atribut postavljen na false označava da podaci nisu preuzeti iz baze tako da nisu popunjeni
-        public static int VratiSifrarnik(ModelADO.Sifrarnik sifrarnik)
+        public static int VratiSifrarnik(Sifrarnik sifrarnik)
         {
             // The code list is filled into the passed Sifrarnik object. Only the status code comes
             // back, 134 on success and 135 on failure.

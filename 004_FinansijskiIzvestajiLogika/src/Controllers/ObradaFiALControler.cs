@@ -561,6 +561,6 @@ namespace FinansijskiIzvestaji.Logika.Controllers
         /// </summary>
         protected static DBFactory.DataProviderType dataProvider = DBFactory.DataProviderType.SqlServer;
 
-        protected static string connectionString = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<password>;User id=fi_user;";
+        protected static string connectionString = Postavke.ConnectionString;
     }
 }

@@ -15,7 +15,7 @@ namespace FinansijskiIzvestaji.Logika.Controllers
     public class UnosIzvestajaAplicationLogicControler
     {
         private static DBFactory.DataProviderType dataProvider = DBFactory.DataProviderType.MYSQL;
-        protected static string connectionString = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<password>;User id=<user>;";
+        protected static string connectionString = Postavke.ConnectionString;
 
         /// <summary>
         /// Steps run in order: taxpayer by protokol, then its accounts, then the report; each later
@@ -117,7 +117,7 @@ namespace FinansijskiIzvestaji.Logika.Controllers
             finansijskiIzvestaj.obveznik.Set_ispravnost(0);
             try
             {
-                string str = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<password>;User id=<user>;";
+                string str = Postavke.ConnectionString;
                 MySqlConnection connection1 = new MySqlConnection();
                 connection1.ConnectionString = str;
                 connection1.Open();

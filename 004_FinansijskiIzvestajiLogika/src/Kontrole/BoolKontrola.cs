@@ -51,6 +51,46 @@ namespace FinansijskiIzvestaji.Logika.Kontrole
         /// </summary>
         public string[] arrayRedniBrojeviProveraSaGreskom { get { return redniBrojeviProveraSaGreskom.Trim(separatorZa_redniBrojeviProveraSaGreskom.ToCharArray()[0]).Split(separatorZa_redniBrojeviProveraSaGreskom.ToCharArray()[0]); } }
 
+        /// <summary>
+        /// Konstruktor logičke kontrole i kontrole popunjenosti (opis u poruci signala 409): čita
+        /// parametre vrste posla, tabelu operacija kontrole iz baze, za deo izveštaja bira operacije
+        /// i id-ove izveštaja koji u njima učestvuju, i pravi tabelu parsiranih operacija.
+        /// Signal je 408 kad je kontrola spremna, 0 kad nema konekcije, inače kod koraka koji nije uspeo.
+        /// </summary>
+        protected BoolKontrola(FinIzvestaj fi, string c_imeTabeleKontrole)
+        {
+            signal = parametriVrstePosla.InicijalizujParametreKontrola(fi.obveznik.sifraVrstePosla, fi.obveznik.period, fi.obveznik.godina);
+            if (signal == 0 || !_StanjeOperacije(signal)) return;
+            parametriVrstePosla.DefinisiTabeluKontrole(c_imeTabeleKontrole);
+            if (parametriVrstePosla.bool_postojiKontrola)
+            {
+                signal = InitDbParam();
+                if (signal == 0 || !_StanjeOperacije(signal)) return;
+                OdrediIdoveIzvKontrole(fi.odabrani_deoFI);
+                if (!_StanjeOperacije(signal)) { _StanjeOperacije(409); return; }
+                bool_postojiKontrolaDeoFi = odabraneOperacije != null || fi.odabrani_deoFI.CompareTo("Kompletan finansijski izveštaj") == 0;
+                if (bool_postojiKontrolaDeoFi)
+                {
+                    fi.Set_OdabrDeoIzvestaja_viseId(odabraniIdovi);
+                    if (!SetTabelaOpsteZavisnostiParametara(fi.odabrani_deoFI)) { _StanjeOperacije(409); return; }
+                    IzbaciVisakOperacije(fi);
+                }
+            }
+            signal = 408;
+        }
+
+        /// <summary>
+        /// Puni tabelu operacija kontrole preko kontrolera; 402 uspešno, 403 neuspešno, 0 bez konekcije.
+        /// </summary>
+        protected int InitDbParam(int signalKontrolera)
+        {
+            uspesnoPunjenjeParametara = false;
+            if (signalKontrolera == 0) return 0;
+            if (!Controllers.ObradaFiALControler._StanjeOperacije(signalKontrolera)) return 403;
+            uspesnoPunjenjeParametara = true;
+            return 402;
+        }
+
 
         /// <summary>
         /// Narrows the run to checks that touch the chosen statement part. odabraneOperacije gets

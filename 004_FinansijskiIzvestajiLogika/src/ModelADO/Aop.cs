@@ -1,6 +1,5 @@
 using DataAccess.ADO;
 using System.Data;
-using Evaluator;
 using Eval3;
 using GeneralErrorHandler;
 

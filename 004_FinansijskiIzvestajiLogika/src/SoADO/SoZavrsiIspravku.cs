@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using FinansijskiIzvestaji.Logika.ModelADO;
-using Evaluator;
 using GeneralErrorHandler;
 using MySql.Data.MySqlClient;
 
@@ -152,7 +151,7 @@ namespace FinansijskiIzvestaji.Logika.SoADO
                 Velicina1 = "MIKRO";
             }
 
-            string MyConString2 = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<password>;User id=<user>;";
+            string MyConString2 = Postavke.ConnectionString;
             MySqlConnection conn2 = new MySqlConnection();
             conn2.ConnectionString = MyConString2;
             conn2.Open();
