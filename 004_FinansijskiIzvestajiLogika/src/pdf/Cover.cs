@@ -4,12 +4,12 @@ using FinansijskiIzvestaji.Logika.ModelADO;
 using FinansijskiIzvestaji.Logika.pdf;
 
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.IO;
+using MigraDocCore.DocumentObjectModel.Shapes;
 using DataAccess.ADO;
 
 namespace FinansijskiIzvestaji.Logika.pdf
@@ -19,7 +19,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
     /// </summary>
     public class Cover
     {
-        public static void DefineCover(MigraDoc.DocumentObjectModel.Document document,FinIzvestaj fi)
+        public static void DefineCover(MigraDocCore.DocumentObjectModel.Document document,FinIzvestaj fi)
         {
 
 

@@ -1,12 +1,12 @@
 using System;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Fields;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes;
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Fields;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using PdfSharpCore;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
 using FinansijskiIzvestaji.Logika.ModelADO;
 using MySql.Data.MySqlClient;
 using System.Windows.Forms;
@@ -34,9 +34,9 @@ namespace FinansijskiIzvestaji.Logika.pdf
         /// The caller must pass a report with obveznik set, because its fields are read throughout
         /// without null checks.
         /// </summary>
-        public static MigraDoc.DocumentObjectModel.Document CreateObrazacObveznik(FinIzvestaj fi)
+        public static MigraDocCore.DocumentObjectModel.Document CreateObrazacObveznik(FinIzvestaj fi)
          {
-             MigraDoc.DocumentObjectModel.Document document = new MigraDoc.DocumentObjectModel.Document();
+             MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
 
              document.Info.Title = "JIB obveznika: " + fi.obveznik.JIB;
              document.Info.Subject = "FINANSIJSKI IZVJESTAJ";
@@ -620,7 +620,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
             knjigovodja knjig = new knjigovodja();
             MySqlConnection connection;
             // The timeout value is given in seconds.
-            string connectionString = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<password>;User id=<user>;";
+            string connectionString = Postavke.ConnectionString;
             connection = new MySqlConnection();
             connection.ConnectionString = connectionString;
             connection.Open();

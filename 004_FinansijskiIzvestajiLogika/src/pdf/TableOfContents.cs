@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using FinansijskiIzvestaji.Logika.ModelADO;
 using System.Linq;
 namespace FinansijskiIzvestaji.Logika.pdf
@@ -36,7 +36,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
             for (int i = 0; i < ids.Count; i ++)
             {
                 // Add a paragraph with direct hyperlink (page reference and name) to the bookmark into the text.
-                MigraDoc.DocumentObjectModel.Hyperlink hyperlink = paragraph.AddHyperlink(text_pContentTitles[i]);
+                MigraDocCore.DocumentObjectModel.Hyperlink hyperlink = paragraph.AddHyperlink(text_pContentTitles[i]);
                 // The tab separates the title from the page number that follows it.
                 hyperlink.AddText(text_pContentTitles[i] + "\t");
 

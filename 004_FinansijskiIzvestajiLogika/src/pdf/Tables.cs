@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using FinansijskiIzvestaji.Logika.ModelADO;
 using System.Linq;
 using System.Data;
@@ -21,7 +21,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
             public string name;
             public double width;
             public string style;
-            public MigraDoc.DocumentObjectModel.Shapes.TextOrientation headerTextOrientation;
+            public MigraDocCore.DocumentObjectModel.Shapes.TextOrientation headerTextOrientation;
         }
         public class ReportTable
         {
@@ -80,7 +80,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
                 table.Columns = new List<ReportColumn>();
                 for (int i = 0; i < columns.Length;i++)table.Columns.Add( 
                     new ReportColumn { indx = i, name = columns[i], width = colWidths[i], style = colStyles[i] , headerTextOrientation = 
-                        (MigraDoc.DocumentObjectModel.Shapes.TextOrientation)((headerTextOrientation.Length == 1) ? headerTextOrientation[0] : headerTextOrientation[i])
+                        (MigraDocCore.DocumentObjectModel.Shapes.TextOrientation)((headerTextOrientation.Length == 1) ? headerTextOrientation[0] : headerTextOrientation[i])
                         });
 
                 string PageOrientation = vrs["pageOrientation"].ToString();
@@ -300,7 +300,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
             string s = "0";
 
             MySqlConnection con;
-            string serverconnectionBilans = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=YOUR_DB_PASSWORD;User id=YOUR_DB_USER;";
+            string serverconnectionBilans = Postavke.ConnectionString;
             con = new MySqlConnection();
             con.ConnectionString = serverconnectionBilans;
             con.Open();
@@ -339,7 +339,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
             table.BottomPadding = 2;
             foreach(ReportColumn rc in reportTable.Columns)
             {
-                Column column = table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromCentimeter(rc.width));
+                Column column = table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(rc.width));
                 column.Style = rc.style;
             }
 
@@ -408,7 +408,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
             paragraph_heading.Format.SpaceBefore = 0;
             paragraph2.Format.SpaceAfter = "0.1cm";
 
-            row3.Shading.Color = MigraDoc.DocumentObjectModel.Colors.LightGray;
+            row3.Shading.Color = MigraDocCore.DocumentObjectModel.Colors.LightGray;
 
             row3.Format.Alignment = ParagraphAlignment.Center;
             row3.VerticalAlignment = VerticalAlignment.Center;
@@ -445,7 +445,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
                 }
                 else
                 {
-                    MigraDoc.DocumentObjectModel.Shapes.TextFrame frame = cell_Heading.AddTextFrame();
+                    MigraDocCore.DocumentObjectModel.Shapes.TextFrame frame = cell_Heading.AddTextFrame();
                     frame.Orientation = reportTable.Columns[i].headerTextOrientation;
                     if (justImplement == "1" && reportTable.Columns[i].name.Contains("Prethodna godina"))
                     {
