@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Velmevan.Classes;
 using MySql.Data.MySqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
 using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win;
 
 
@@ -48,7 +47,7 @@ namespace Velmevan
             get { return _protokol; }
         }
         #endregion
-        string connStr = "host=203.0.113.10;Connect Timeout=300000;user=<db_user>;password=<db_password>;database=fi_knjigovodje;";
+        string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
         Greske greska = new Greske();
         bool greska_servera = false;
         public frm_brisi()

@@ -38,7 +38,7 @@ namespace Velmevan
         MySqlDataAdapter adapterSpisak = new MySqlDataAdapter();
         BindingSource bSourceSpisak = new BindingSource();
         private string protokol;
-        string connStr = "host=203.0.113.10;Connect Timeout=300000;user=<db_user>;password=<db_password>;database=fi_knjigovodje;";
+        string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
         public string _jib;
         public string _idKorisnika;
         private string _period;
@@ -100,9 +100,16 @@ namespace Velmevan
             dgv_izbor.MultiSelect = false;
             // GetSystemMenu with false returns the window's current system menu. The last item is
             // removed by position, so whatever item sits last is the one that goes.
-            IntPtr hMenu = GetSystemMenu(Handle, false);
-            Int32 nCount = GetMenuItemCount(hMenu);
-            RemoveMenu(hMenu, nCount - 1, MF_BYPOSITION);
+            try
+            {
+                IntPtr hMenu = GetSystemMenu(Handle, false);
+                Int32 nCount = GetMenuItemCount(hMenu);
+                RemoveMenu(hMenu, nCount - 1, MF_BYPOSITION);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // No user32 system menu (Mono): the close item stays.
+            }
             UcitajPodatke();
         }
 
@@ -151,8 +158,10 @@ namespace Velmevan
                 cmdSpisak.Connection = con;
                 adapterSpisak.SelectCommand = cmdSpisak;
                 adapterSpisak.Fill(dtSpisak);
+                // The grid's column lookup by name is exact under Mono, so the jib column is named
+                // JIB before it is bound.
+                dtSpisak.Columns["jib"].ColumnName = "JIB";
                 dgv_izbor.DataSource = dtSpisak;
-                // Column lookup by name ignores case, so "JIB" finds the jib column.
                 dgv_izbor.Columns["JIB"].HeaderText = "JIB";
                 dgv_izbor.Columns["protokol"].HeaderText = "Protokol";
                 dgv_izbor.Columns["naziv"].HeaderText = "Naziv";

@@ -123,7 +123,7 @@ namespace Velmevan
         public string OvlastenjeKorisnika
         {
             get { return _ovlastenjeK; }
-            set { _ovlastenjeK = value; }
+            set { _ovlastenjeK = value; int.TryParse(value, out _ovlastenje); }
         }
 
         public string OpstinaPretraga
@@ -160,7 +160,6 @@ namespace Velmevan
         private string PeriodIzlaz { get { return _periodIzlaz; } set { _periodIzlaz = value; } }
 
         #endregion
-        private System.ComponentModel.IContainer components = null;
         private bool greska_servera = false;
         /// <summary>
         /// The pattern accepts only a non-empty string of digits.
@@ -178,21 +177,23 @@ namespace Velmevan
         private DataSet ds = new DataSet();
         private DataSet dsUnos = new DataSet();
         private DataTable table = new DataTable();
-        private OleDbDataAdapter adapter = new OleDbDataAdapter();
-        private OleDbDataAdapter adapter3 = new OleDbDataAdapter();
-        private OleDbCommand cmd = new OleDbCommand();
+        // The OleDb objects are made only where the Access lookup uses them: under Mono their
+        // constructors throw and their finalizers end the process.
+        private OleDbDataAdapter adapter;
+        private OleDbDataAdapter adapter3;
+        private OleDbCommand cmd;
         private DataSet ds2 = new DataSet();
-        private OleDbConnection connection = new OleDbConnection();
-        private OleDbConnection connection2 = new OleDbConnection();
-        private OleDbDataAdapter adapter2 = new OleDbDataAdapter();
+        private OleDbConnection connection;
+        private OleDbConnection connection2;
+        private OleDbDataAdapter adapter2;
         private DateTime dt = DateTime.Now;
         private PodaciPreduzeca pd = new PodaciPreduzeca();
         private Ovlastenja ovlastenje = new Ovlastenja();
         private ErrorProvider errorProvider1 = new ErrorProvider();
         private Validation val = new Validation();
         private uzmiID uz = new uzmiID();
-        private string connStr = "host=203.0.113.10;Connect Timeout=300000;user=DB_USER;password=DB_PASSWORD;database=fi_knjigovodje;";
-        private string connStrPristup = "host=203.0.113.10;Connect Timeout=300000;user=DB_USER;password=DB_PASSWORD;database=test;";
+        private string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
+        private string connStrPristup = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
         private int month = DateTime.Now.Month;
         /// <summary>
         /// New records are saved with entry status and control status both set to "2".
@@ -276,7 +277,7 @@ namespace Velmevan
         {
             try
             {
-                connection2.ConnectionString = conStringAccess2;
+                connection2 = new OleDbConnection(conStringAccess2);
                 connection2.Open();
             }
             catch (Exception ex)
@@ -297,7 +298,7 @@ namespace Velmevan
                 // conStringAccess and nazivTabeleAccess.
                 ID_A_baze = "1";
                 AccessPristupniPodaci();
-                connection.ConnectionString = conStringAccess;
+                connection = new OleDbConnection(conStringAccess);
                 connection.Open();
                 Application.UseWaitCursor = true;
                 frm.Show("Učitavanje podataka, molimo sačekajte!!!");
@@ -818,11 +819,18 @@ namespace Velmevan
             // napuniIspravku runs before the Novoosnovano list is replaced with fixed DA/NE values
             // below.
             napuniIspravku();
-            IntPtr systemMenu = GetSystemMenu(Handle, false);
-            int cnt = GetMenuItemCount(systemMenu);
-            // The last system-menu item is removed by its position (count - 1), not by its command
-            // id.
-            RemoveMenu(systemMenu, cnt - 1, MF_BYPOSITION);
+            try
+            {
+                IntPtr systemMenu = GetSystemMenu(Handle, false);
+                int cnt = GetMenuItemCount(systemMenu);
+                // The last system-menu item is removed by its position (count - 1), not by its command
+                // id.
+                RemoveMenu(systemMenu, cnt - 1, MF_BYPOSITION);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // No user32 system menu (Mono): the close item stays.
+            }
             txt_jib.BackColor = Color.LightGoldenrodYellow;
            
             Period();
@@ -875,8 +883,8 @@ namespace Velmevan
         /// </summary>
         private void frm_unos_izvjestaja_stecajClose(object sender, FormClosedEventArgs e)
         {
-            connection.Close();
-            connection.Dispose();
+            connection?.Close();
+            connection?.Dispose();
         }
 
 

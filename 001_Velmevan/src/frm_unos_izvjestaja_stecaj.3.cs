@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Microsoft.VisualBasic;
-using Excel = Microsoft.Office.Interop.Excel;
 using Velmevan.Classes;
 
 namespace Velmevan

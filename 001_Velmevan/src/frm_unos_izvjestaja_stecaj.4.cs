@@ -499,7 +499,7 @@ namespace Velmevan
             // mean the code was found.
             if ((txt_sifraDjelatnosti.TextLength == 4) || txt_sifraDjelatnosti.Text.StartsWith("F"))
             {
-                conNSF = new MySqlConnection("host=203.0.113.10;Connect Timeout=300000;user=<db_user>;password=<db_password>;database=fi_knjigovodje;");
+                conNSF = new MySqlConnection(FinansijskiIzvestaji.Logika.Postavke.ConnectionString);
               
                 
                 string sifra = txt_sifraDjelatnosti.Text.ToString();
@@ -599,7 +599,7 @@ namespace Velmevan
                 omoguciVrstaPosla();
                 errorProvider1.SetError(txt_sifraDjelatnosti, nazivDjelatnosti );
                 txt_sifraDjelatnosti.BackColor = Color.White;
-                connection2.Close();
+                connection2?.Close();
             }
             timer1.Enabled = false;
 
@@ -660,7 +660,7 @@ namespace Velmevan
             if (txt_sifraDjelatnosti.TextLength == 5)
             {
 
-                conSSD = new MySqlConnection("host=203.0.113.10;Connect Timeout=300000;user=<db_user>;password=<db_password>;database=fi_knjigovodje;");
+                conSSD = new MySqlConnection(FinansijskiIzvestaji.Logika.Postavke.ConnectionString);
 
                 MySqlCommand komanda = new MySqlCommand("SELECT naziv FROM sifr_delatnosti_10 WHERE sifra = @sifra;");
                 komanda.Parameters.AddWithValue("@sifra", txt_sifraDjelatnosti.Text.ToString());

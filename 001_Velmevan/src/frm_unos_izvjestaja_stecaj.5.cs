@@ -12,7 +12,6 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using Velmevan.Classes;
-using Velmevan.Klase_za_rad;
 using System.Resources;
 
 

@@ -145,9 +145,10 @@ namespace Velmevan
                     con.Close();
 
                     cmd.Parameters.Clear();
-                    cmd.CommandText = "UPDATE preduzece SET protokol = @protokol WHERE JIB = @jib AND red_br_izvj ='";
+                    cmd.CommandText = "UPDATE preduzece SET protokol = @protokol WHERE JIB = @jib AND red_br_izvj = @id";
                     cmd.Parameters.AddWithValue("@protokol", VrijednostParametra(idarhiva));
                     cmd.Parameters.AddWithValue("@jib", VrijednostParametra(pd.Jib));
+                    cmd.Parameters.AddWithValue("@id", VrijednostParametra(id));
                     cmd.Connection = con;
                     con.Open();
                     cmd.ExecuteNonQuery();

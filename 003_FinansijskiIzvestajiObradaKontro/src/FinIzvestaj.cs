@@ -14,6 +14,11 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
 {
     public class FinIzvestaj : FinansijskiIzvestaji.Logika.ModelADO.FinIzvestaj
     {
+        /// <summary>
+        /// The report-part item meaning the whole report (the first item of cbxVrsteIzvestaja).
+        /// </summary>
+        public const string cbxItem_KompletanFI = VPIzvestaji.cbxItemCeoIzv;
+
         public BindingSource bs_db_izvestaj 
         { 
             get { return bs; }

@@ -529,7 +529,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         private string provjeriDaLiJeKorigovanaPrethodna(string protokol)
         {
             string korigovana = "0";
-            using (MySqlConnection konekcija = new MySqlConnection("Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=YOUR_PASSWORD;User id=YOUR_USER;"))
+            using (MySqlConnection konekcija = new MySqlConnection(Logika.Postavke.ConnectionString))
             {
                 konekcija.Open();
                 MySqlCommand upit = new MySqlCommand("SELECT korigovana_prethodna from korigovana_prethodna where protokol = @protokol", konekcija);
@@ -550,7 +550,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         public static DataTable korigovanaPrethodna(string godina, string period, string vrsta_posla)
         {
             DataTable rezultat = new DataTable();
-            using (MySqlConnection konekcija = new MySqlConnection("Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=YOUR_PASSWORD;User id=YOUR_USER;"))
+            using (MySqlConnection konekcija = new MySqlConnection(Logika.Postavke.ConnectionString))
             {
                 konekcija.Open();
                 MySqlCommand upit = new MySqlCommand("SELECT godina, period, vrsta_posla from param_korigovanaPrethodnaGodina where godina = @godina and period = @period and vrsta_posla = @vrsta_posla", konekcija);
@@ -569,7 +569,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         /// </summary>
         private void izmjeniKorigovanuPrethodnu(string protokol, string vrijednost)
         {
-            using (MySqlConnection konekcija = new MySqlConnection("Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=YOUR_PASSWORD;User id=YOUR_USER;"))
+            using (MySqlConnection konekcija = new MySqlConnection(Logika.Postavke.ConnectionString))
             {
                 konekcija.Open();
                 MySqlCommand izmena = new MySqlCommand("update korigovana_prethodna set korigovana_prethodna = @vrijednost where protokol = @protokol", konekcija);

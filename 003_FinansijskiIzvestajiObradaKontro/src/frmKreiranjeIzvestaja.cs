@@ -23,6 +23,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         private frmKreiranjeIzvestajaKontrolerKI kontroler;
         private float txtRezultatKontrole_defFontSize = 8.25f;
         private int aopDgvColIndx = -1, idIzvestajaDgvColIndx = -1;
+        private bool uValidaciji;
         #endregion Properties
 
         public frmKreiranjeIzvestaja(string protokol1)
@@ -55,7 +56,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             // anything is shown.
             if (!uspesanInit || !kontroler.dozvoljenUnos)
             {
-                Dispose();
+                Close(); // Dispose() inside Load made Show/ShowDialog throw ObjectDisposedException
                 return;
             }
             // A dormant obligor ("DA") gets a read-only form. Only report creation stays
@@ -85,7 +86,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                     checkBox1.Visible = true;
                 signal = kontroler.InicijalizujFormuVrednostimaIzvestaja(cbxVrstaKontrole, cbxVrsteIzvestaja, dgvIzvestaj, lblObveznik, lblFinansijskiIzvestaj);   
                 if (!frmKreiranjeIzvestajaKontrolerKI.StanjeOperacije(signal, true))
-                    this.Dispose();
+                    this.Close();
             }     
         }
 
@@ -145,7 +146,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         /// </summary>
         private void dgvIzvestaj_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (!dgvIzvestaj.IsCurrentCellDirty) 
+            if (!dgvIzvestaj.IsCurrentCellInEditMode || uValidaciji) // Mono never sets IsCurrentCellDirty
                 return;
 
             // These depend on the column indices found in the constructor. The grid is disabled
@@ -166,7 +167,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                 // The edit is committed before recalculation so that the recalculation works on
                 // the new value. Vertical recalculation runs before horizontal, so row totals are
                 // built from updated column sums.
+                uValidaciji = true; // Mono raises CellValidating again from CommitEdit
                 dgvIzvestaj.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                uValidaciji = false;
                 signal = kontroler.RekalkulacijaAopaVertikalno(aopRedaBr, id_izvestaj, e.ColumnIndex);
                 signal = kontroler.RekalkulacijaAopaHorizontalno(aopRedaBr, id_izvestaj, e.ColumnIndex);
                 dgvIzvestaj.Refresh();
@@ -372,7 +375,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             {
                 Velicina1 = "MIKRO";
             }
-             var constring = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<DB_PASSWORD>;User id=<DB_USER>;";
+             var constring = Postavke.ConnectionString;
             MySqlConnection connection;
             connection = new MySqlConnection(constring);
             connection.Open();
@@ -548,7 +551,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         /// </summary>
         public static DataTable korigovanaPrethodna(string godina, string period, string vrsta_posla)
         {
-            var constring = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<DB_PASSWORD>;User id=<DB_USER>;";
+            var constring = Postavke.ConnectionString;
             MySqlConnection connection;
             connection = new MySqlConnection(constring);
             connection.Open();
@@ -567,7 +570,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         /// </summary>
         public void unesiKorigovanuPrethodnu(string protokol, string korigovana)
         {
-            var constring = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<DB_PASSWORD>;User id=<DB_USER>;";
+            var constring = Postavke.ConnectionString;
             MySqlConnection connection;
             connection = new MySqlConnection(constring);
             connection.Open();
@@ -585,7 +588,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         private bool provjeriDaLiJeUpisanaKorigovanaPrethodna(string protokol)
         {
             bool jeUpisana = false;
-            var constring = "Server=203.0.113.10;Database=fi_knjigovodje;Connect Timeout=300000;Password=<DB_PASSWORD>;User id=<DB_USER>;";
+            var constring = Postavke.ConnectionString;
             MySqlConnection connection;
             connection = new MySqlConnection(constring);
             connection.Open();

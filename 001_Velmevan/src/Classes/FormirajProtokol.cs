@@ -10,7 +10,7 @@ namespace Velmevan.Classes
     /// </summary>
     class FormirajProtokol
     {
-        string connStr = "host=203.0.113.10;Connect Timeout=300000;user=db_user;password=DB_PASSWORD;database=fi_knjigovodje;";
+        string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
         MySqlConnection con;
         
         string id_unosaK;

@@ -9,7 +9,7 @@ namespace Velmevan.Classes
     {
 
         private MySqlConnection con;
-        private string connStr = "host=203.0.113.36;Connect Timeout=300000;user=fi_velmevan;password=DB_PASSWORD;database=fi_knjigovodje;";
+        private string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
 
         private string _opisGreske;
         public string OPIS

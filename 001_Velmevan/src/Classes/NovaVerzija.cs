@@ -24,7 +24,7 @@ namespace Velmevan.Classes
 
         private MySqlConnection con;
           
-        private string connStr = "host=203.0.113.10;Connect Timeout=300000;user=DB_USER;password=DB_PASSWORD;database=fi_knjigovodje;"; 
+        private string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString; 
         public string imaNovuVerziju;
 
         public string OnemogucenUnos

@@ -13,7 +13,7 @@ namespace Velmevan.Classes
     class Ovlastenja
     {
         MySqlConnection con;
-        string connStr = "host=203.0.113.10;Connect Timeout=300000;user=db_user;password=DB_PASSWORD;database=fi_knjigovodje;";
+        string connStr = FinansijskiIzvestaji.Logika.Postavke.ConnectionString;
         MySqlDataAdapter da = new MySqlDataAdapter();
 
 

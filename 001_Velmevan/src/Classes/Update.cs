@@ -71,7 +71,7 @@ namespace Velmevan.Classes
             {
                 String fajl = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\Velmevan_finansijskiIzvestaji\FIA.msi";
 
-                string host = "203.0.113.14";
+                string host = System.Configuration.ConfigurationManager.AppSettings["UpdateHost"];
                 string fajlZaSkidanje = "/FIA.msi";
 
                 string url = "ftp://" + host + fajlZaSkidanje;

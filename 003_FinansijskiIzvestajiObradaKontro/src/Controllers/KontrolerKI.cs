@@ -3,6 +3,8 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
     using FinansijskiIzvestaji.Logika.Controllers;
     using FinansijskiIzvestaji.Logika.Kontrole;
     using FinansijskiIzvestaji.Logika.ModelADO;
+    // The client's FinIzvestaj (with its grid members and WinPreduzece filer) is meant here, not ModelADO's.
+    using FinIzvestaj = FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.FinIzvestaj;
     using GeneralErrorHandler;
     using System;
     using System.Collections.Generic;

@@ -992,7 +992,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
             FinansijskiIzvestaji.Logika.pdf.FinansijskiIzvestajPdf fpdf = new FinansijskiIzvestaji.Logika.pdf.FinansijskiIzvestajPdf(finansijskiIzvestaj, pdfFilePath);
             signal = fpdf.FinansijskiIzvestajObveznikCreatePdf();
             if (!FinansijskiIzvestaji.Logika.pdf.FinansijskiIzvestajPdf.PrikazGreske(signal)) return 0x137;
-            System.Diagnostics.Process.Start(pdfFilePath);
+            try { System.Diagnostics.Process.Start(pdfFilePath); } catch (System.ComponentModel.Win32Exception) { } // no PDF viewer here: the written file is the result
             return 0x136;
         }
 

@@ -1,0 +1,428 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using FinansijskiIzvestaji.Logika.Kontrole;
+using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win;
+using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers;
+using Xunit;
+
+/// <summary>
+/// 003 control client: FrmKontrola(id) as Program.Main starts it, driven through its own handlers,
+/// KontrolerKI and the 004 logic against MariaDB. Business type 941 has two report parts:
+/// 941 (001, 002, 003 = 001 + 002; 001 must be filled; 003 >= 0) and 942 (201, 202, 203 = 201 + 202).
+/// </summary>
+public class KontrolaClientTests
+{
+    const int Kontrolor = 9411, DrugiKontrolor = 9412, OgranicenKontrolor = 9413;
+
+    const string Parametri941 = @"
+CREATE TABLE IF NOT EXISTS kontrola_sema_aop LIKE gd_sema_aop;
+CREATE TABLE IF NOT EXISTS kontrola_logicka_kontrola LIKE gd_logicka_kontrola;
+CREATE TABLE IF NOT EXISTS kontrola_kontrola_popunjenosti LIKE gd_logicka_kontrola;
+DELETE FROM vrste_posla WHERE sifra='941';
+INSERT INTO vrste_posla (sifra, naziv, period, godina, tabelaIzvestaja, defKolonaIzvestaja, tabelaRacunskeKontr, tabelaKonPop, tabelaLogKontr)
+VALUES ('941', 'Test kontrole', 'Godisnji', '202312', 'gd_izvjestaj', '1,4,5,0,2,2,2,2,2,2,2,2,2,2,0,0', 'kontrola_sema_aop', 'kontrola_kontrola_popunjenosti', 'kontrola_logicka_kontrola');
+REPLACE INTO vrste_izvestaja (id_izvestaja, naziv_izvestaja, kolone, pageOrientation) VALUES
+ (941, 'Bilans stanja K', 'Tekuca godina,Prethodna godina', 'p'), (942, 'Bilans uspjeha K', 'Tekuca godina,Prethodna godina', 'p');
+DELETE FROM param_vpizvestaji WHERE vrsta_posla='941';
+INSERT INTO param_vpizvestaji (vrsta_posla, godina, period, id_izvestaja, pocetni_aop, zavrsni_aop) VALUES
+ ('941', '202312', 'Godisnji', 941, '001', '003'), ('941', '202312', 'Godisnji', 942, '201', '203');
+DELETE FROM kontrola_sema_aop;
+INSERT INTO kontrola_sema_aop (id_izvestaja, id_aop, opis, operacija, zamena, predznak) VALUES
+ (941, '001', 'Stalna imovina', '', NULL, '+'), (941, '002', 'Obrtna imovina', '', NULL, '+'), (941, '003', 'Ukupna aktiva', '001+002', NULL, '+'),
+ (942, '201', 'Poslovni prihodi', '', NULL, '+'), (942, '202', 'Ostali prihodi', '', NULL, '+'), (942, '203', 'Ukupni prihodi', '201+202', NULL, '+');
+DELETE FROM kontrola_kontrola_popunjenosti;
+INSERT INTO kontrola_kontrola_popunjenosti (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
+ (1, 1, '', '001', 941, '!=0', 'kol_1', 'Stalna imovina mora biti popunjena');
+DELETE FROM kontrola_logicka_kontrola;
+INSERT INTO kontrola_logicka_kontrola (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
+ (1, 1, '', '003', 941, '>=0', 'kol_1', 'Ukupna aktiva ne moze biti negativna');
+REPLACE INTO param_korigovanaPrethodnaGodina (godina, period, vrsta_posla) VALUES ('202312', 'Godisnji', '941');
+REPLACE INTO korisnici (ID, ime_prezime, opstina, ovlastenje) VALUES
+ (9411, 'Kontrolor Prvi', '000', 3), (9412, 'Kontrolor Drugi', '000', 3), (9413, 'Kontrolor Opstinski', '011,023', 2);
+REPLACE INTO opstina (sif_opstine, naziv) VALUES ('011', 'Banja Luka'), ('023', 'Prijedor');
+REPLACE INTO sifr_delatnosti_11 (sifra, naziv) VALUES ('62010', 'Racunarsko programiranje');";
+
+    /// <summary>Before any test: the programs read vrste_posla and the report types once per process.</summary>
+    [ModuleInitializer]
+    internal static void Ucitaj941() => Db.Exec(Parametri941);
+
+    /// <summary>
+    /// A filer of type 941 entered by the first controller (state 1/1, or the operator's 2/2) with
+    /// AOP rows of part 941 (kol_1) and a correct part 942 (201 = 203 = 10).
+    /// </summary>
+    static void Obveznik(string protokol, string opstina, int statusUnosa, params object[] aopVrednosti)
+    {
+        Db.Exec("DELETE FROM preduzece WHERE protokol=@p0; DELETE FROM gd_izvjestaj WHERE protokol=@p0; DELETE FROM zakljucani_izvestaji WHERE protokol=@p0;" +
+            "DELETE FROM korigovana_prethodna WHERE protokol=@p0;" +
+            "INSERT INTO preduzece (JIB, MB, naziv, ulica, opstina_sif_opstine, djelatnost_sif_djelat, velicina, vlasnistvo, status, vrste_posla_sifra, vrste_posla_godina," +
+            " vrste_posla_period, korisnici_sifra, datum, status_unosa, status_kontrole, vrsta_ispravke, protokol, stanje_na_dan, datum_pocetka_izv_perioda," +
+            " mirovanje, novoosnovano, konsolidovani, sedisteInostranstvo)" +
+            " VALUES (@p1, '11111', @p2, 'Kralja Petra 1', @p3, '62010', 1, 'privatno', 'aktivno', '941', '202312', 'Godisnji', 9411, NOW(), @p4, @p5, 0, @p0," +
+            " '2023-12-31', '2023-01-01', 'NE', 'DA', 'NE', 'NE');" +
+            "INSERT INTO gd_izvjestaj (aop_id_aop, id_izvjestaja, protokol, preduzece_JIB, kol_1) VALUES ('201', 942, @p0, @p1, 10), ('203', 942, @p0, @p1, 10);" +
+            "INSERT INTO korigovana_prethodna (protokol, korigovana_prethodna) VALUES (@p0, '0')",
+            protokol, "44" + protokol, "Firma " + protokol, opstina, statusUnosa, statusUnosa == 1 ? 1 : 2);
+        for (int i = 0; i < aopVrednosti.Length; i += 2)
+            Db.Exec("INSERT INTO gd_izvjestaj (aop_id_aop, id_izvjestaja, protokol, preduzece_JIB, kol_1) VALUES (@p0, 941, @p1, @p2, @p3)",
+                aopVrednosti[i], protokol, "44" + protokol, aopVrednosti[i + 1]);
+    }
+
+    static readonly object[] Ispravan = { "001", 100, "002", 50, "003", 150 };
+    static readonly object[] Neispravan = { "002", 50, "003", -999 };
+
+    static FrmKontrola Forma(int korisnik)
+    {
+        var f = new FrmKontrola(korisnik);
+        f.Show();
+        Application.DoEvents();
+        return f;
+    }
+
+    static T Polje<T>(object o, string ime) =>
+        (T)o.GetType().GetField(ime, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+    static void Klik(FrmKontrola f, string ime)
+    {
+        object c = Polje<object>(f, ime);
+        if (c is Button b) b.PerformClick(); else ((ToolStripButton)c).PerformClick();
+        Application.DoEvents();
+    }
+
+    static void Handler(object f, string ime, params object[] args) =>
+        f.GetType().GetMethod(ime, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
+
+    /// <summary>Searches the register by protocol in every state and clicks the filer's row.</summary>
+    static void Odaberi(FrmKontrola f, string protokol)
+    {
+        Polje<TextBox>(f, "txtProtokol").Text = protokol;
+        Polje<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem = "Sva";
+        Klik(f, "btnPretrazi");
+        var registar = Polje<DataGridView>(f, "dgvStanjeRegistra");
+        int red = registar.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["protokol"].Value.ToString() == protokol).Index;
+        Handler(f, "dgvStanjeRegistra_CellClick", registar, new DataGridViewCellEventArgs(1, red));
+    }
+
+    static DataGridView Izvestaj(FrmKontrola f) => Polje<DataGridView>(f, "dgvIzvestaj");
+
+    static DataGridViewRow Red(FrmKontrola f, string aop) =>
+        Izvestaj(f).Rows.Cast<DataGridViewRow>().Single(r => r.Cells["aop_id_aop"].Value.ToString() == aop);
+
+    /// <summary>
+    /// Types into a report cell (kol_1) and leaves it, as a user does. Mono's DataGridView never
+    /// reports IsCurrentCellDirty, so FrmKontrola's CellValidating lets the value through unchecked.
+    /// </summary>
+    static void Upisi(FrmKontrola f, string aop, string tekst)
+    {
+        var dgv = Izvestaj(f);
+        dgv.CurrentCell = Red(f, aop).Cells["kol_1"];
+        dgv.BeginEdit(true);
+        dgv.EditingControl.Text = tekst;
+        dgv.CurrentCell = Red(f, aop).Cells["aop_id_aop"];
+    }
+
+    static string Rezultat(FrmKontrola f) => Polje<TextBox>(f, "txtRezultatKontrole").Text;
+
+    static DataRow Preduzece(string protokol) =>
+        Db.Query("SELECT status_unosa, status_kontrole, (SELECT id_korisnika FROM zakljucani_izvestaji z WHERE z.protokol=p.protokol) AS zakljucao" +
+                 " FROM preduzece p WHERE protokol=@p0", protokol).Rows[0];
+
+    static object Vrednost(string protokol, string aop) =>
+        Db.Query("SELECT kol_1 FROM gd_izvjestaj WHERE protokol=@p0 AND aop_id_aop=@p1", protokol, aop).Rows.Cast<DataRow>().Select(r => r[0]).SingleOrDefault();
+
+    /// <summary>
+    /// Answers the modal windows the action opens, in order, and returns their texts. A message box
+    /// gets a DialogResult name; any other window is handed to the next Action&lt;Form&gt;.
+    /// </summary>
+    static List<string> Dijalozi(Action radnja, params object[] odgovori)
+    {
+        var tekstovi = new List<string>();
+        var red = new Queue<object>(odgovori);
+        var tajmer = new Timer { Interval = 100 };
+        tajmer.Tick += (s, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && x.Tag as string != "odgovoreno");
+            if (d == null) return;
+            d.Tag = "odgovoreno";
+            // an unexpected window is closed and fails the test below instead of hanging it
+            object odgovor = red.Count > 0 ? red.Dequeue() : "Cancel";
+            FieldInfo poruka = d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            tekstovi.Add(poruka != null ? (string)poruka.GetValue(d) : d.Text);
+            if (odgovor is string ime)
+                d.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), ime);
+            else
+                d.BeginInvoke((Action<Form>)odgovor, d);
+        };
+        tajmer.Start();
+        try { radnja(); }
+        finally { tajmer.Dispose(); }
+        Assert.Empty(red);
+        Assert.Equal(odgovori.Length, tekstovi.Count);
+        return tekstovi;
+    }
+
+    /// <summary>Picks the row with the code in a code-list picker, as a double click does.</summary>
+    static Action<Form> Izaberi(string sifra) => d =>
+    {
+        var dgv = d.Controls.OfType<DataGridView>().Single();
+        dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == sifra).Cells[0];
+        typeof(Form).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { new KeyEventArgs(Keys.Enter) });
+    };
+
+    [Fact]
+    public void Start_puni_korisnika_kombo_liste_i_registar_sa_restrikcijom_opstina()
+    {
+        Obveznik("49411000001", "023", 1, Ispravan);
+        Obveznik("49411000002", "099", 1, Ispravan);
+
+        var f = Forma(OgranicenKontrolor);
+
+        Assert.Equal("Kontrolor: ", Polje<Label>(f, "lblHeaderVrstaKorisnika").Text);
+        Assert.Equal("9413 - KONTROLOR OPSTINSKI", Polje<Label>(f, "lblUserName").Text);
+        Assert.Equal("011, 023", Polje<Label>(f, "lblOpstine").Text);
+        Assert.Contains("Godisnji", Polje<ComboBox>(f, "cbxPeriod").Items.Cast<object>().Select(o => o.ToString()));
+        Assert.Equal("Unos u toku- KONTROLOR", Polje<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem);
+        Assert.Equal(new[] { "Sve", "Kontrola popunjenosti", "Računska kontrola", LogickaKontrola.nazivKontrole },
+            Polje<ComboBox>(f, "cbxVrstaKontrole").Items.Cast<string>());
+        var protokoli = Polje<DataGridView>(f, "dgvStanjeRegistra").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["protokol"].Value.ToString()).ToList();
+        Assert.Contains("49411000001", protokoli);
+        Assert.DoesNotContain("49411000002", protokoli);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Pretraga_po_svim_kriterijumima_nalazi_obveznika_a_godina_od_dve_cifre_se_odbija()
+    {
+        Obveznik("49412000001", "023", 1, Ispravan);
+        Db.Exec("UPDATE preduzece SET vrste_posla_godina='2023' WHERE protokol='49412000001'");
+        var f = Forma(Kontrolor);
+
+        Polje<TextBox>(f, "txtProtokol").Text = "49412000001";
+        Polje<TextBox>(f, "txtGodina").Text = "2023";
+        Polje<ComboBox>(f, "cbxPeriod").SelectedItem = "Godisnji";
+        Polje<TextBox>(f, "txtSifraVrstePosla").Text = "941";
+        Polje<TextBox>(f, "txtSifraDelatnosti").Text = "62010";
+        Polje<TextBox>(f, "txtSifraOpstine").Text = "023";
+        Polje<TextBox>(f, "txtJIB").Text = "4449412000001";
+        Polje<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem = "Unos u toku- KONTROLOR";
+        Klik(f, "btnPretrazi");
+        var registar = Polje<DataGridView>(f, "dgvStanjeRegistra");
+        Assert.Equal("49412000001", registar.Rows.Cast<DataGridViewRow>().Single().Cells["protokol"].Value);
+        Assert.Equal("Broj pronadjenih obveznika: 1", Polje<Label>(f, "lblBrojObveznika").Text);
+
+        var godina = Polje<TextBox>(f, "txtGodina");
+        godina.Text = "23";
+        var provera = new CancelEventArgs();
+        Assert.Equal(new[] { "Neispravan unos godine (4 cifre)" }, Dijalozi(() => Handler(f, "txtGodina_Validating", godina, provera), "OK"));
+        Assert.True(provera.Cancel);
+        Assert.Equal("", godina.Text);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Sifrarnici_vrste_posla_delatnosti_i_opstina_upisuju_izabranu_sifru()
+    {
+        var f = Forma(Kontrolor);
+
+        Dijalozi(() => Klik(f, "btnSifrarnikVrstaPosla"), Izaberi("941"));
+        Dijalozi(() => Klik(f, "btnSifrarnikDelatnosti"), Izaberi("62010"));
+        Dijalozi(() => Klik(f, "btnSifrarnikOpstina"), Izaberi("023"));
+
+        Assert.Equal("941", Polje<TextBox>(f, "txtSifraVrstePosla").Text);
+        Assert.Equal("62010", Polje<TextBox>(f, "txtSifraDelatnosti").Text);
+        Assert.Equal("023", Polje<TextBox>(f, "txtSifraOpstine").Text);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Odabrani_obveznik_se_pregleda_i_filtrira_po_delu_izvestaja()
+    {
+        Obveznik("49414000001", "011", 1, Ispravan);
+        var f = Forma(Kontrolor);
+
+        Odaberi(f, "49414000001");
+        Assert.Contains("-NAZIV: Firma 49414000001", Polje<TextBox>(f, "txtOdabraniIzvestaj").Text);
+        Klik(f, "btnPregled");
+        Assert.Equal(new[] { "001", "002", "003", "201", "203" }, Izvestaj(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value.ToString()));
+
+        var delovi = Polje<ComboBox>(f, "cbxVrsteIzvestaja");
+        delovi.SelectedItem = "Bilans uspjeha K";
+        Handler(f, "cbxVrsteIzvestaja_SelectionChangeCommitted", delovi, EventArgs.Empty);
+        Assert.Equal("BILANS USPJEHA K", Polje<Label>(f, "lblFinansijskiIzvestaj").Text);
+        Assert.Equal(new[] { "201", "203" }, Izvestaj(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value.ToString()));
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Kontrola_obveznika_zakljucava_i_boji_greske_a_odabrana_kontrola_prikazuje_samo_svoj_rezultat()
+    {
+        Obveznik("49415000001", "011", 1, Neispravan);
+        var f = Forma(Kontrolor);
+        Odaberi(f, "49415000001");
+
+        var poruke = Dijalozi(() => Klik(f, "tsBtnKontrolaObveznik"), "Yes", "Yes");
+        Assert.StartsWith("Kontrola popunjenosti je neispravna!", poruke[0]);
+        Assert.StartsWith("Logička kontrola je neispravna!", poruke[1]);
+        Assert.Contains("IZVEŠTAJ NE ZADOVOLJAVA RAČUNSKU KONTROLU", Rezultat(f));
+        Assert.Equal(WinRacunskaKontrola.bojaGreske, Red(f, "003").Cells["kol_1"].Style.BackColor);
+        Assert.Equal("Kraj ispravke", Polje<Button>(f, "btnIspravka").Text);
+        Assert.Equal(Kontrolor, Preduzece("49415000001")["zakljucao"]);
+
+        var vrsta = Polje<ComboBox>(f, "cbxVrstaKontrole");
+        foreach (var (kontrola, naslov) in new[] { ("Kontrola popunjenosti", "*KONTROLA POPUNJENOSTI*"), ("Računska kontrola", "*RAČUNSKA KONTROLA*"), (LogickaKontrola.nazivKontrole, "*LOGIČKA KONTROLA*") })
+        {
+            vrsta.SelectedItem = kontrola;
+            Klik(f, "tsBtnKontrolaIzvestaj");
+            Assert.Contains(naslov, Rezultat(f));
+            Assert.Equal(1, new[] { "*KONTROLA POPUNJENOSTI*", "*RAČUNSKA KONTROLA*", "*LOGIČKA KONTROLA*" }.Count(n => Rezultat(f).Contains(n)));
+        }
+        Dijalozi(() => Klik(f, "btnIzlazIspravka"));
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Ispravka_izmena_provera_ponistavanje_cuvanje_pregled_izmena_i_izlazak()
+    {
+        Obveznik("49416000001", "011", 1, Ispravan);
+        var f = Forma(Kontrolor);
+        Odaberi(f, "49416000001");
+        Klik(f, "btnPregled");
+        Assert.Equal("... Nastavak ispravke", Polje<Button>(f, "btnIspravka").Text);
+        Klik(f, "btnIspravka");
+        Assert.Equal(Kontrolor, Preduzece("49416000001")["zakljucao"]);
+
+        Upisi(f, "002", "60");
+        List<string> izmene = null;
+        Dijalozi(() => Klik(f, "tsBtnPregledIzmena"), (Action<Form>)(d =>
+        {
+            izmene = d.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells["kol_1"].Value).ToList();
+            d.Close();
+        }));
+        Assert.Equal(new[] { "Pre izmene 50", "Izmenjen 60" }, izmene);
+        Klik(f, "btnPonistiIzmene");
+        Assert.Equal(50.0, Red(f, "002").Cells["kol_1"].Value);
+
+        var dgv = Izvestaj(f);
+        bool ispravno = true;
+        Assert.Equal(new[] { "Neispravan unos: \nabc" }, Dijalozi(() => ispravno = KontrolerKI.DgvIzvestaj_validateCell(
+            dgv.Columns["kol_1"].Index, "abc", Red(f, "002").Index, dgv, Polje<FinIzvestaj>(f, "prikazaniIzvestaj")), "OK"));
+        Assert.False(ispravno);
+        Upisi(f, "002", "60");
+        Klik(f, "btnSaveIspravke");
+        Assert.Equal(60.0, Vrednost("49416000001", "002"));
+
+        Klik(f, "btnIzlazIspravka");
+        Assert.Equal(DBNull.Value, Preduzece("49416000001")["zakljucao"]);
+        Assert.Equal("... Nastavak ispravke", Polje<Button>(f, "btnIspravka").Text);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Preuzimanje_unosa_kraj_ispravke_oznaka_korigovane_prethodne_i_velicina_subjekta()
+    {
+        Obveznik("49416000002", "011", 2, Ispravan);
+        var f = Forma(Kontrolor);
+        Odaberi(f, "49416000002");
+        Klik(f, "btnPregled");
+        Assert.Equal("...Nastavak unosa", Polje<Button>(f, "btnIspravka").Text);
+        Assert.StartsWith("UPOZORENJE!", Dijalozi(() => Klik(f, "btnIspravka"), "Yes").Single());
+        Assert.Equal(1, Preduzece("49416000002")["status_unosa"]);
+
+        Assert.Equal(new[] { "Korekcija veličine subjekta" }, Dijalozi(() => Klik(f, "button1"), "Cancel"));
+
+        Polje<CheckBox>(f, "checkBox1").Checked = true;
+        var poruke = Dijalozi(() => Klik(f, "btnIspravka"), "OK");
+        Assert.Contains("Izveštaj zadovoljava kontrolu.", poruke.Single());
+        DataRow p = Preduzece("49416000002");
+        Assert.Equal(0, p["status_unosa"]);
+        Assert.Equal(0, p["status_kontrole"]);
+        Assert.Equal(DBNull.Value, p["zakljucao"]);
+        Assert.Equal("1", Db.Query("SELECT korigovana_prethodna FROM korigovana_prethodna WHERE protokol='49416000002'").Rows[0][0]);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Pregled_aopa_prikazuje_semu_vrste_posla_i_ima_svoj_sifrarnik()
+    {
+        Obveznik("49417000001", "011", 1, Ispravan);
+        var f = Forma(Kontrolor);
+        Odaberi(f, "49417000001");
+        Klik(f, "btnPregled");
+
+        List<string> aopi = null;
+        string sifra = null;
+        Dijalozi(() => Klik(f, "tsBtnAopi"), (Action<Form>)(d =>
+        {
+            aopi = Polje<DataGridView>(d, "dgvPregledAopa").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id_aop"].Value.ToString()).ToList();
+            var vp = Polje<TextBox>(d, "txtSifraVP");
+            vp.Text = "";
+            Polje<Button>(d, "btnSifrarnikVP").PerformClick();
+            sifra = vp.Text;
+            d.Close();
+        }), Izaberi("941"));
+        Assert.Equal(new[] { "001", "002", "003", "201", "202", "203" }, aopi);
+        Assert.Equal("941", sifra);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Zatvaranje_forme_sa_nesacuvanom_ispravkom_pita_i_cuva_izmene()
+    {
+        Obveznik("49418000001", "011", 1, Ispravan);
+        var f = Forma(Kontrolor);
+        Odaberi(f, "49418000001");
+        Klik(f, "btnPregled");
+        Klik(f, "btnIspravka");
+        Upisi(f, "002", "70");
+
+        Assert.Contains("NISTE SAČUVALI IZMENE", Dijalozi(f.Close, "Yes").Single());
+        Assert.Equal(70.0, Vrednost("49418000001", "002"));
+        Assert.Equal(DBNull.Value, Preduzece("49418000001")["zakljucao"]);
+        Assert.True(f.IsDisposed);
+    }
+
+    [Fact]
+    public void Izvestaj_koji_je_zakljucao_drugi_kontrolor_ne_moze_da_se_preuzme()
+    {
+        Obveznik("49419000001", "011", 1, Ispravan);
+        var prvi = Forma(Kontrolor);
+        Odaberi(prvi, "49419000001");
+        Klik(prvi, "btnPregled");
+        Klik(prvi, "btnIspravka");
+
+        var drugi = Forma(DrugiKontrolor);
+        Odaberi(drugi, "49419000001");
+        Klik(drugi, "btnPregled");
+        Assert.StartsWith(" Ispravku nad ovim izveštajem trenutno vrši KONTROLOR PRVI", Dijalozi(() => Klik(drugi, "btnIspravka"), "OK").Single());
+        Assert.False(Polje<bool>(drugi, "ispravka_u_toku"));
+        Assert.Equal(Kontrolor, Preduzece("49419000001")["zakljucao"]);
+
+        Dijalozi(() => Klik(prvi, "btnIzlazIspravka"));
+        prvi.Dispose();
+        drugi.Dispose();
+    }
+
+    [Fact]
+    public void Kraj_ispravke_neispravnog_izvestaja_ostavlja_ga_neispravnim()
+    {
+        Obveznik("49419000002", "011", 1, Neispravan);
+        var f = Forma(Kontrolor);
+        Odaberi(f, "49419000002");
+        Klik(f, "btnPregled");
+        Klik(f, "btnIspravka");
+
+        var poruke = Dijalozi(() => Klik(f, "btnIspravka"), "No", "Yes", "OK");
+        Assert.StartsWith("Kontrola popunjenosti je neispravna!", poruke[0]);
+        Assert.Contains("Izveštaj nije zadovoljio kontrolu.".ToUpper(), poruke[1]);
+        DataRow p = Preduzece("49419000002");
+        Assert.Equal(0, p["status_unosa"]);
+        Assert.Equal(4, p["status_kontrole"]);
+        Assert.Equal(DBNull.Value, p["zakljucao"]);
+        f.Dispose();
+    }
+}

@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win;
+using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers;
+using Xunit;
+
+/// <summary>
+/// 003 report entry for one protocol: frmKreiranjeIzvestaja(protokol) with its
+/// frmKreiranjeIzvestajaKontrolerKI, shown as 001 shows it, driven through its own handlers.
+/// Business type 905: balance sheet 25 (Neto kol_3 = Bruto kol_1 - Ispravka kol_2 across,
+/// 003 = 001 + 002 down) and income statement 9502 (203 = 201 + 202; 204 employees).
+/// </summary>
+public class KreiranjeIzvestajaTests
+{
+    const string Parametri905 = @"
+CREATE TABLE IF NOT EXISTS kreiranje_sema_aop LIKE gd_sema_aop;
+CREATE TABLE IF NOT EXISTS kreiranje_logicka_kontrola LIKE gd_logicka_kontrola;
+CREATE TABLE IF NOT EXISTS kreiranje_kontrola_popunjenosti LIKE gd_logicka_kontrola;
+DELETE FROM vrste_posla WHERE sifra='905';
+INSERT INTO vrste_posla (sifra, naziv, period, godina, tabelaIzvestaja, defKolonaIzvestaja, tabelaRacunskeKontr, tabelaKonPop, tabelaLogKontr)
+VALUES ('905', 'Privredna drustva (test unosa)', 'Godisnji', '202312', 'gd_izvjestaj', '1,4,5,0,2,2,2,2,2,2,2,2,2,2,0,0', 'kreiranje_sema_aop', 'kreiranje_kontrola_popunjenosti', 'kreiranje_logicka_kontrola');
+REPLACE INTO vrste_izvestaja (id_izvestaja, naziv_izvestaja, kolone, fixTextKolone, colWidth, colStyles, HeaderTextOrientation, pageOrientation) VALUES
+ (25, 'Bilans stanja - aktiva', 'Bruto,Ispravka vrijednosti,Neto tekuca godina,Neto prethodna godina', 'Konto,Pozicija,AOP', '2,6,1.2,2,2,2,2', 'parLeft,parLeft,parCenterB,parRight,parRight,parRight,parRight', '0', 'p'),
+ (9502, 'Bilans uspjeha', 'Tekuca godina,Prethodna godina', 'Konto,Pozicija,AOP', '2,8,1.2,3,3', 'parLeft,parLeft,parCenterB,parRight,parRight', '0', 'p');
+REPLACE INTO VrsteIzvestajaPrevodi (id_izvestaja, naziv_izvestaja, kolone, fixTextKolone, colWidth, colStyles, HeaderTextOrientation, pageOrientation, jezik) VALUES
+ (25, 'Bilans stanja - aktiva', 'Bruto,Ispravka vrijednosti,Neto tekuca godina,Neto prethodna godina', 'Konto,Pozicija,AOP', '2,6,1.2,2,2,2,2', 'parLeft,parLeft,parCenterB,parRight,parRight,parRight,parRight', '0', 'p', 'sr_lat'),
+ (9502, 'Bilans uspjeha', 'Tekuca godina,Prethodna godina', 'Konto,Pozicija,AOP', '2,8,1.2,3,3', 'parLeft,parLeft,parCenterB,parRight,parRight', '0', 'p', 'sr_lat');
+DELETE FROM param_vpizvestaji WHERE vrsta_posla='905';
+INSERT INTO param_vpizvestaji (vrsta_posla, godina, period, id_izvestaja, pocetni_aop, zavrsni_aop) VALUES
+ ('905', '202312', 'Godisnji', 25, '001', '003'), ('905', '202312', 'Godisnji', 9502, '201', '204');
+DELETE FROM kreiranje_sema_aop;
+INSERT INTO kreiranje_sema_aop (id_izvestaja, id_aop, opis, operacija, zamena, predznak, konta) VALUES
+ (25, '001', 'Stalna imovina', NULL, NULL, '+', '01 do 03'), (25, '002', 'Obrtna imovina', NULL, NULL, '+', '10 do 15'),
+ (25, '003', 'Ukupna aktiva', '001+002', NULL, '+', NULL),
+ (9502, '201', 'Poslovni prihodi', NULL, NULL, '+', '60 do 65'), (9502, '202', 'Ostali prihodi', NULL, NULL, '+', '66 do 69'),
+ (9502, '203', 'Ukupni prihodi', '201+202', NULL, '+', NULL), (9502, '204', 'Prosjecan broj zaposlenih', NULL, NULL, '+', NULL);
+DELETE FROM kreiranje_kontrola_popunjenosti;
+INSERT INTO kreiranje_kontrola_popunjenosti (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
+ (1, 1, '', '204', 9502, '>0', 'kol_1', 'Prosjecan broj zaposlenih mora biti popunjen');
+DELETE FROM kreiranje_logicka_kontrola;
+INSERT INTO kreiranje_logicka_kontrola (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
+ (1, 1, '', '003', 25, '>0', 'kol_3', 'Ukupna aktiva (neto) mora biti veca od nule');
+REPLACE INTO param_velicina (sifra, godina, period, aop_prosjek_radnici, aop_prosjek_imovina, aop_ukupan_prihod) VALUES ('905', '202312', 'Godisnji', '204', '003', '203');
+REPLACE INTO param_korigovanaPrethodnaGodina (godina, period, vrsta_posla) VALUES ('202312', 'Godisnji', '905');";
+
+    /// <summary>Before any test: the programs read vrste_posla and the report types once per process.</summary>
+    [ModuleInitializer]
+    internal static void Ucitaj905() => Db.Exec(Parametri905);
+
+    static string LokalniFajl(string protokol) =>
+        Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "VELMEVAN_finansijskiIzvestaji", protokol + ".txt");
+
+    /// <summary>A filer of type 905 with two bank accounts and a bookkeeper, nothing saved.</summary>
+    static void Obveznik(string protokol, int velicina = 3, int statusUnosa = 2, string mirovanje = "NE")
+    {
+        Db.Exec("DELETE FROM preduzece WHERE protokol=@p0; DELETE FROM gd_izvjestaj WHERE protokol=@p0; DELETE FROM ziro_racuni WHERE protokol=@p0;" +
+            "DELETE FROM knjigovodja WHERE protokol=@p0; DELETE FROM korigovana_prethodna WHERE protokol=@p0;" +
+            "INSERT INTO preduzece (JIB, MB, naziv, ulica, opstina_sif_opstine, djelatnost_sif_djelat, velicina, vlasnistvo, vrste_posla_sifra, vrste_posla_godina," +
+            " vrste_posla_period, status_unosa, status_kontrole, protokol, novoosnovano, mirovanje, konsolidovani, sedisteInostranstvo, stanje_na_dan," +
+            " datum_pocetka_izv_perioda, datum, statusna_promena, vrsta_ispravke, status)" +
+            " VALUES ('4401234560005', '01234567', @p1, 'Kralja Petra I 12', '011', '16.10', @p2, 'Privatno', '905', '202312', 'Godisnji', @p3, 2, @p0," +
+            " 'NE', @p4, 'NE', 'NE', '2023-12-31', '2023-01-01', NOW(), 0, 0, 'Aktivno');" +
+            "INSERT INTO ziro_racuni (protokol, racun, oznaka) VALUES (@p0, '555-000-00012345-67', '1'), (@p0, '562-099-00000987-11', '2');" +
+            "INSERT INTO knjigovodja (protokol, sertifikat, ime_prezime, jib, preduzece) VALUES (@p0, 'SR-1234', 'Jelena Jovic', '4409876540001', 'Biro Racun d.o.o.')",
+            protokol, "Drvo " + protokol, velicina, statusUnosa, mirovanje);
+        File.Delete(LokalniFajl(protokol));
+    }
+
+    static T Polje<T>(object o, string ime) => (T)o.GetType().GetField(ime, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+    static void Klik(Form f, string dugme) => Polje<Button>(f, dugme).PerformClick();
+
+    /// <summary>Shown as 001 frm_spisakP shows it; Load runs here. Dialogs are answered by Dijalozi.</summary>
+    static frmKreiranjeIzvestaja Forma(string protokol)
+    {
+        var f = new frmKreiranjeIzvestaja(protokol);
+        f.Show();
+        Application.DoEvents();
+        return f;
+    }
+
+    static frmKreiranjeIzvestajaKontrolerKI Kontroler(frmKreiranjeIzvestaja f) => Polje<frmKreiranjeIzvestajaKontrolerKI>(f, "kontroler");
+
+    static DataRow Red(frmKreiranjeIzvestaja f, string aop) =>
+        Kontroler(f).finansijskiIzvestaj.dbIzvestaj.Select("aop_id_aop='" + aop + "'").Single();
+
+    /// <summary>Types into a grid cell and leaves it, as a user does (the edit ends in CellValidating).</summary>
+    static void Upisi(frmKreiranjeIzvestaja f, string aop, string kolona, string tekst)
+    {
+        var dgv = Polje<DataGridView>(f, "dgvIzvestaj");
+        var red = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["aop_id_aop"].Value.ToString() == aop);
+        dgv.CurrentCell = red.Cells[kolona];
+        dgv.BeginEdit(true);
+        dgv.EditingControl.Text = tekst;
+        dgv.CurrentCell = red.Cells["aop_id_aop"];
+    }
+
+    /// <summary>The values of a small company (size MIKRO from param_velicina: assets 120000, income 310000, 4 employees).</summary>
+    static void UpisiIzvestaj(frmKreiranjeIzvestaja f)
+    {
+        Upisi(f, "001", "kol_1", "100000"); Upisi(f, "001", "kol_2", "20000"); Upisi(f, "001", "kol_4", "70000");
+        Upisi(f, "002", "kol_1", "50000"); Upisi(f, "002", "kol_4", "40000");
+        Upisi(f, "201", "kol_1", "300000"); Upisi(f, "202", "kol_1", "10000"); Upisi(f, "204", "kol_1", "4");
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs the action opens, in order (MessageBox: a DialogResult name;
+    /// Save As: "fajl:" + path; size dialog: "velicina:" + item index), and returns their texts.
+    /// </summary>
+    static List<string> Dijalozi(Action radnja, params string[] odgovori)
+    {
+        var tekstovi = new List<string>();
+        var red = new Queue<string>(odgovori);
+        var tajmer = new Timer { Interval = 100 };
+        tajmer.Tick += (s, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
+            if (d == null || d.Tag as string == "odgovoreno") return;
+            d.Tag = "odgovoreno";
+            string odgovor = red.Dequeue();
+            if (odgovor.StartsWith("fajl:"))
+            {
+                // Mono's SaveFileDialog: its form's owner holds the file-name box and the Save button
+                object dijalog = PoljeBaze(d, "owner");
+                tekstovi.Add(d.Text);
+                ((ComboBox)PoljeBaze(dijalog, "fileNameComboBox")).Text = odgovor.Substring(5);
+                ((Button)PoljeBaze(dijalog, "openSaveButton")).PerformClick();
+            }
+            else if (odgovor.StartsWith("velicina:"))
+            {
+                tekstovi.Add(d.Text);
+                d.Controls.OfType<ComboBox>().Single().SelectedIndex = int.Parse(odgovor.Substring(9));
+                d.Controls.OfType<Button>().Single(b => b.Text == "Sačuvaj").PerformClick();
+            }
+            else
+            {
+                tekstovi.Add((PoljeBaze(d, "msgbox_text") ?? d.Text).ToString());
+                d.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), odgovor);
+            }
+        };
+        tajmer.Start();
+        try { radnja(); }
+        finally { tajmer.Dispose(); }
+        Assert.Empty(red);
+        return tekstovi;
+    }
+
+    static object PoljeBaze(object o, string ime)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo fi = t.GetField(ime, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (fi != null) return fi.GetValue(o);
+        }
+        return null;
+    }
+
+    [Fact]
+    public void Otvaranje_ucitava_obveznika_racune_i_punu_semu_aopa()
+    {
+        Obveznik("T5-OTV");
+        var f = Forma("T5-OTV");
+        var k = Kontroler(f);
+
+        Assert.True(k.dozvoljenUnos);
+        Assert.Equal("Drvo T5-OTV", k.finansijskiIzvestaj.obveznik.naziv);
+        Assert.Equal(2, k.finansijskiIzvestaj.obveznik.Racuni.DbRacuni.Rows.Count);
+        Assert.Equal(7, Polje<DataGridView>(f, "dgvIzvestaj").Rows.Count);   // 3 + 4 AOPs of the two parts
+        Assert.Equal(new[] { "Kompletan finansijski izveštaj", "Bilans stanja - aktiva", "Bilans uspjeha" },
+            Polje<ComboBox>(f, "cbxVrsteIzvestaja").Items.Cast<string>());
+        Assert.True(Polje<CheckBox>(f, "checkBox1").Visible);                 // param_korigovanaPrethodnaGodina has 905
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Protokol_sa_sacuvanim_izvestajem_se_odbija()
+    {
+        Obveznik("T5-ODB");
+        Db.Exec("INSERT INTO gd_izvjestaj (aop_id_aop, id_izvjestaja, protokol, preduzece_JIB, kol_1) VALUES ('001', 25, 'T5-ODB', '4401234560005', 1)");
+        frmKreiranjeIzvestaja f = null;
+        DialogResult rezultat = DialogResult.None;
+
+        var poruke = Dijalozi(() => { f = new frmKreiranjeIzvestaja("T5-ODB"); rezultat = f.ShowDialog(); }, "OK");
+
+        Assert.Contains("je već kreiran", poruke.Single());
+        Assert.False(Kontroler(f).dozvoljenUnos);
+        Assert.Equal(DialogResult.Cancel, rezultat);   // closed in Load, nothing shown
+    }
+
+    [Fact]
+    public void Obveznik_u_mirovanju_se_otvara_samo_za_citanje()
+    {
+        Obveznik("T5-MIR", mirovanje: "DA");
+        var f = Forma("T5-MIR");
+
+        Assert.False(Polje<DataGridView>(f, "dgvIzvestaj").Enabled);
+        Assert.False(Polje<Button>(f, "btnPokreniKontrolu").Enabled);
+        Assert.True(Polje<Button>(f, "btnKreiranjeIzvestaja").Enabled);
+        Assert.Contains("stanju mirovanja", Polje<TextBox>(f, "txtRezultatKontrole").Text);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Unos_proverava_celiju_i_racuna_zbirove_vodoravno_i_uspravno()
+    {
+        Obveznik("T5-UNOS");
+        var f = Forma("T5-UNOS");
+
+        var poruke = Dijalozi(() => Upisi(f, "001", "kol_1", "-5"), "OK");
+        Assert.Contains("Dozvoljen je samo unos pozitivnih vrednosti", poruke.Single());
+        Polje<DataGridView>(f, "dgvIzvestaj").CancelEdit();
+        Assert.Equal(DBNull.Value, Red(f, "001")["kol_1"]);
+
+        Upisi(f, "001", "kol_1", "100000"); Upisi(f, "001", "kol_2", "20000"); Upisi(f, "002", "kol_1", "50000");
+
+        Assert.Equal(80000.0, Red(f, "001")["kol_3"]);    // Neto = Bruto - Ispravka
+        Assert.Equal(150000.0, Red(f, "003")["kol_1"]);   // 003 = 001 + 002
+        Assert.Equal(130000.0, Red(f, "003")["kol_3"]);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Filter_prikazuje_samo_odabrani_deo_izvestaja()
+    {
+        Obveznik("T5-FLT");
+        var f = Forma("T5-FLT");
+        var cbx = Polje<ComboBox>(f, "cbxVrsteIzvestaja");
+        var dgv = Polje<DataGridView>(f, "dgvIzvestaj");
+
+        cbx.SelectedItem = "Bilans uspjeha";
+        f.GetType().GetMethod("cbxVrsteIzvestaja_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { cbx, EventArgs.Empty });
+
+        Assert.Equal(new[] { "201", "202", "203", "204" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value.ToString()));
+        Assert.Equal("Tekuca godina", dgv.Columns["kol_1"].HeaderText);
+        Assert.False(dgv.Columns["kol_3"].Visible);
+        Assert.Equal("BILANS USPJEHA", Polje<Label>(f, "lblFinansijskiIzvestaj").Text);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Kontrola_unetog_izvestaja_prolazi_sve_kontrole()
+    {
+        Obveznik("T5-KON");
+        var f = Forma("T5-KON");
+        UpisiIzvestaj(f);
+
+        Klik(f, "btnPokreniKontrolu");
+
+        string rezultat = Polje<TextBox>(f, "txtRezultatKontrole").Text;
+        Assert.Contains("IZVEŠTAJ JE VALIDAN", rezultat);
+        Assert.Contains("IZVEŠTAJ ZADOVOLJAVA KONTROLU POPUNJENOSTI", rezultat);
+        Assert.Contains("IZVEŠTAJ ZADOVOLJAVA LOGIČKU KONTROLU", rezultat);
+        Assert.Contains("IZVEŠTAJ ZADOVOLJAVA RAČUNSKU KONTROLU", rezultat);
+        Assert.True(Kontroler(f).kontrola.zadovoljenaKontrola);
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Lokalno_sacuvan_izvestaj_se_ucitava_pri_sledecem_otvaranju()
+    {
+        Obveznik("T5-LOK");
+        var f = Forma("T5-LOK");
+        Upisi(f, "001", "kol_1", "100000"); Upisi(f, "002", "kol_1", "50000");
+
+        Klik(f, "btnSaveIspravke");
+        f.Dispose();
+
+        Assert.Contains("25\t001\t100000\t", File.ReadAllLines(LokalniFajl("T5-LOK"))[0]);
+        var ponovo = Forma("T5-LOK");
+        Assert.Equal(100000.0, Red(ponovo, "001")["kol_1"]);
+        Assert.Equal(150000.0, Red(ponovo, "003")["kol_1"]);
+        ponovo.Dispose();
+    }
+
+    [Fact]
+    public void Kreiranje_cuva_izvestaj_menja_stanje_i_pise_pdf()
+    {
+        Obveznik("T5-KRE");
+        string pdf = Path.Combine(Path.GetTempPath(), "T5-KRE.pdf");
+        File.Delete(pdf);
+        var f = Forma("T5-KRE");
+        UpisiIzvestaj(f);
+        Polje<CheckBox>(f, "checkBox1").Checked = true;
+
+        Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf);
+
+        Assert.True(f.IsDisposed);
+        Assert.Equal(7L, Db.Query("SELECT COUNT(*) FROM gd_izvjestaj WHERE protokol='T5-KRE'").Rows[0][0]);
+        Assert.Equal(150000.0, Db.Query("SELECT kol_1 FROM gd_izvjestaj WHERE protokol='T5-KRE' AND aop_id_aop='003'").Rows[0][0]);
+        var stanje = Db.Query("SELECT status_unosa, status_kontrole FROM preduzece WHERE protokol='T5-KRE'").Rows[0];
+        Assert.Equal(new object[] { 0, 0 }, stanje.ItemArray);
+        Assert.Equal("1", Db.Query("SELECT korigovana_prethodna FROM korigovana_prethodna WHERE protokol='T5-KRE'").Rows[0][0]);
+        Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+    }
+
+    [Fact]
+    public void Kontrola_zaustavlja_kreiranje_izvestaja_sa_pogresnim_zbirom()
+    {
+        Obveznik("T5-ZBIR");
+        string pdf = Path.Combine(Path.GetTempPath(), "T5-ZBIR.pdf");
+        File.Delete(pdf);
+        var f = Forma("T5-ZBIR");
+        UpisiIzvestaj(f);
+        Red(f, "203")["kol_1"] = 999.0;                    // 201 + 202 = 310000
+
+        var poruke = Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf, "OK");
+
+        Assert.Contains("Izveštaj ne zadovoljava propisana pravila kontrole", poruke[1]);
+        Assert.Contains("Neispravan AOP:203", Polje<TextBox>(f, "txtRezultatKontrole").Text);
+        Assert.False(f.IsDisposed);
+        Assert.Equal(0L, Db.Query("SELECT COUNT(*) FROM gd_izvjestaj WHERE protokol='T5-ZBIR'").Rows[0][0]);
+        Assert.Equal(2, Db.Query("SELECT status_unosa FROM preduzece WHERE protokol='T5-ZBIR'").Rows[0][0]);
+        Assert.False(File.Exists(pdf));
+        f.Dispose();
+    }
+
+    [Fact]
+    public void Pogresna_velicina_subjekta_se_ispravlja_u_dijalogu()
+    {
+        Obveznik("T5-VEL", velicina: 0);                 // MALO, the values give MIKRO
+        var f = Forma("T5-VEL");
+        UpisiIzvestaj(f);
+
+        var poruke = Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "OK");
+        Assert.Contains("Unesena veličina: MALO\nIzračunata veličina: MIKRO", poruke.Single());
+
+        Dijalozi(() => Klik(f, "button1"), "velicina:3");
+
+        Assert.Equal(3, Kontroler(f).finansijskiIzvestaj.obveznik.velicina);
+        Assert.Equal(3, Db.Query("SELECT velicina FROM preduzece WHERE protokol='T5-VEL'").Rows[0][0]);
+        f.Dispose();
+    }
+}
