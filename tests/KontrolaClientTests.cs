@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FinansijskiIzvestaji.Logika.Kontrole;
 using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win;
@@ -19,38 +18,6 @@ using Xunit;
 public class KontrolaClientTests
 {
     const int Kontrolor = 9411, DrugiKontrolor = 9412, OgranicenKontrolor = 9413;
-
-    const string Parametri941 = @"
-CREATE TABLE IF NOT EXISTS kontrola_sema_aop LIKE gd_sema_aop;
-CREATE TABLE IF NOT EXISTS kontrola_logicka_kontrola LIKE gd_logicka_kontrola;
-CREATE TABLE IF NOT EXISTS kontrola_kontrola_popunjenosti LIKE gd_logicka_kontrola;
-DELETE FROM vrste_posla WHERE sifra='941';
-INSERT INTO vrste_posla (sifra, naziv, period, godina, tabelaIzvestaja, defKolonaIzvestaja, tabelaRacunskeKontr, tabelaKonPop, tabelaLogKontr)
-VALUES ('941', 'Test kontrole', 'Godisnji', '202312', 'gd_izvjestaj', '1,4,5,0,2,2,2,2,2,2,2,2,2,2,0,0', 'kontrola_sema_aop', 'kontrola_kontrola_popunjenosti', 'kontrola_logicka_kontrola');
-REPLACE INTO vrste_izvestaja (id_izvestaja, naziv_izvestaja, kolone, pageOrientation) VALUES
- (941, 'Bilans stanja K', 'Tekuca godina,Prethodna godina', 'p'), (942, 'Bilans uspjeha K', 'Tekuca godina,Prethodna godina', 'p');
-DELETE FROM param_vpizvestaji WHERE vrsta_posla='941';
-INSERT INTO param_vpizvestaji (vrsta_posla, godina, period, id_izvestaja, pocetni_aop, zavrsni_aop) VALUES
- ('941', '202312', 'Godisnji', 941, '001', '003'), ('941', '202312', 'Godisnji', 942, '201', '203');
-DELETE FROM kontrola_sema_aop;
-INSERT INTO kontrola_sema_aop (id_izvestaja, id_aop, opis, operacija, zamena, predznak) VALUES
- (941, '001', 'Stalna imovina', '', NULL, '+'), (941, '002', 'Obrtna imovina', '', NULL, '+'), (941, '003', 'Ukupna aktiva', '001+002', NULL, '+'),
- (942, '201', 'Poslovni prihodi', '', NULL, '+'), (942, '202', 'Ostali prihodi', '', NULL, '+'), (942, '203', 'Ukupni prihodi', '201+202', NULL, '+');
-DELETE FROM kontrola_kontrola_popunjenosti;
-INSERT INTO kontrola_kontrola_popunjenosti (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
- (1, 1, '', '001', 941, '!=0', 'kol_1', 'Stalna imovina mora biti popunjena');
-DELETE FROM kontrola_logicka_kontrola;
-INSERT INTO kontrola_logicka_kontrola (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
- (1, 1, '', '003', 941, '>=0', 'kol_1', 'Ukupna aktiva ne moze biti negativna');
-REPLACE INTO param_korigovanaPrethodnaGodina (godina, period, vrsta_posla) VALUES ('202312', 'Godisnji', '941');
-REPLACE INTO korisnici (ID, ime_prezime, opstina, ovlastenje) VALUES
- (9411, 'Kontrolor Prvi', '000', 3), (9412, 'Kontrolor Drugi', '000', 3), (9413, 'Kontrolor Opstinski', '011,023', 2);
-REPLACE INTO opstina (sif_opstine, naziv) VALUES ('011', 'Banja Luka'), ('023', 'Prijedor');
-REPLACE INTO sifr_delatnosti_11 (sifra, naziv) VALUES ('62010', 'Racunarsko programiranje');";
-
-    /// <summary>Before any test: the programs read vrste_posla and the report types once per process.</summary>
-    [ModuleInitializer]
-    internal static void Ucitaj941() => Db.Exec(Parametri941);
 
     /// <summary>
     /// A filer of type 941 entered by the first controller (state 1/1, or the operator's 2/2) with

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win;
 using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers;
@@ -18,41 +17,6 @@ using Xunit;
 /// </summary>
 public class KreiranjeIzvestajaTests
 {
-    const string Parametri905 = @"
-CREATE TABLE IF NOT EXISTS kreiranje_sema_aop LIKE gd_sema_aop;
-CREATE TABLE IF NOT EXISTS kreiranje_logicka_kontrola LIKE gd_logicka_kontrola;
-CREATE TABLE IF NOT EXISTS kreiranje_kontrola_popunjenosti LIKE gd_logicka_kontrola;
-DELETE FROM vrste_posla WHERE sifra='905';
-INSERT INTO vrste_posla (sifra, naziv, period, godina, tabelaIzvestaja, defKolonaIzvestaja, tabelaRacunskeKontr, tabelaKonPop, tabelaLogKontr)
-VALUES ('905', 'Privredna drustva (test unosa)', 'Godisnji', '202312', 'gd_izvjestaj', '1,4,5,0,2,2,2,2,2,2,2,2,2,2,0,0', 'kreiranje_sema_aop', 'kreiranje_kontrola_popunjenosti', 'kreiranje_logicka_kontrola');
-REPLACE INTO vrste_izvestaja (id_izvestaja, naziv_izvestaja, kolone, fixTextKolone, colWidth, colStyles, HeaderTextOrientation, pageOrientation) VALUES
- (25, 'Bilans stanja - aktiva', 'Bruto,Ispravka vrijednosti,Neto tekuca godina,Neto prethodna godina', 'Konto,Pozicija,AOP', '2,6,1.2,2,2,2,2', 'parLeft,parLeft,parCenterB,parRight,parRight,parRight,parRight', '0', 'p'),
- (9502, 'Bilans uspjeha', 'Tekuca godina,Prethodna godina', 'Konto,Pozicija,AOP', '2,8,1.2,3,3', 'parLeft,parLeft,parCenterB,parRight,parRight', '0', 'p');
-REPLACE INTO VrsteIzvestajaPrevodi (id_izvestaja, naziv_izvestaja, kolone, fixTextKolone, colWidth, colStyles, HeaderTextOrientation, pageOrientation, jezik) VALUES
- (25, 'Bilans stanja - aktiva', 'Bruto,Ispravka vrijednosti,Neto tekuca godina,Neto prethodna godina', 'Konto,Pozicija,AOP', '2,6,1.2,2,2,2,2', 'parLeft,parLeft,parCenterB,parRight,parRight,parRight,parRight', '0', 'p', 'sr_lat'),
- (9502, 'Bilans uspjeha', 'Tekuca godina,Prethodna godina', 'Konto,Pozicija,AOP', '2,8,1.2,3,3', 'parLeft,parLeft,parCenterB,parRight,parRight', '0', 'p', 'sr_lat');
-DELETE FROM param_vpizvestaji WHERE vrsta_posla='905';
-INSERT INTO param_vpizvestaji (vrsta_posla, godina, period, id_izvestaja, pocetni_aop, zavrsni_aop) VALUES
- ('905', '202312', 'Godisnji', 25, '001', '003'), ('905', '202312', 'Godisnji', 9502, '201', '204');
-DELETE FROM kreiranje_sema_aop;
-INSERT INTO kreiranje_sema_aop (id_izvestaja, id_aop, opis, operacija, zamena, predznak, konta) VALUES
- (25, '001', 'Stalna imovina', NULL, NULL, '+', '01 do 03'), (25, '002', 'Obrtna imovina', NULL, NULL, '+', '10 do 15'),
- (25, '003', 'Ukupna aktiva', '001+002', NULL, '+', NULL),
- (9502, '201', 'Poslovni prihodi', NULL, NULL, '+', '60 do 65'), (9502, '202', 'Ostali prihodi', NULL, NULL, '+', '66 do 69'),
- (9502, '203', 'Ukupni prihodi', '201+202', NULL, '+', NULL), (9502, '204', 'Prosjecan broj zaposlenih', NULL, NULL, '+', NULL);
-DELETE FROM kreiranje_kontrola_popunjenosti;
-INSERT INTO kreiranje_kontrola_popunjenosti (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
- (1, 1, '', '204', 9502, '>0', 'kol_1', 'Prosjecan broj zaposlenih mora biti popunjen');
-DELETE FROM kreiranje_logicka_kontrola;
-INSERT INTO kreiranje_logicka_kontrola (RBr, PodBr, uslov_postuslov, Izraz1, id_izvestaja_iz1, Vrednost, kolona1, opis) VALUES
- (1, 1, '', '003', 25, '>0', 'kol_3', 'Ukupna aktiva (neto) mora biti veca od nule');
-REPLACE INTO param_velicina (sifra, godina, period, aop_prosjek_radnici, aop_prosjek_imovina, aop_ukupan_prihod) VALUES ('905', '202312', 'Godisnji', '204', '003', '203');
-REPLACE INTO param_korigovanaPrethodnaGodina (godina, period, vrsta_posla) VALUES ('202312', 'Godisnji', '905');";
-
-    /// <summary>Before any test: the programs read vrste_posla and the report types once per process.</summary>
-    [ModuleInitializer]
-    internal static void Ucitaj905() => Db.Exec(Parametri905);
-
     static string LokalniFajl(string protokol) =>
         Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "VELMEVAN_finansijskiIzvestaji", protokol + ".txt");
 
