@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using FinansijskiIzvestaji.Logika.Kontrole;
 using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win;
-using FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers;
 using Xunit;
 
 /// <summary>
@@ -81,8 +80,7 @@ public class KontrolaClientTests
         Izvestaj(f).Rows.Cast<DataGridViewRow>().Single(r => r.Cells["aop_id_aop"].Value.ToString() == aop);
 
     /// <summary>
-    /// Types into a report cell (kol_1) and leaves it, as a user does. Mono's DataGridView never
-    /// reports IsCurrentCellDirty, so FrmKontrola's CellValidating lets the value through unchecked.
+    /// Types into a report cell (kol_1) and leaves it, as a user does.
     /// </summary>
     static void Upisi(FrmKontrola f, string aop, string tekst)
     {
@@ -275,11 +273,16 @@ public class KontrolaClientTests
         Assert.Equal(50.0, Red(f, "002").Cells["kol_1"].Value);
 
         var dgv = Izvestaj(f);
-        bool ispravno = true;
-        Assert.Equal(new[] { "Neispravan unos: \nabc" }, Dijalozi(() => ispravno = KontrolerKI.DgvIzvestaj_validateCell(
-            dgv.Columns["kol_1"].Index, "abc", Red(f, "002").Index, dgv, Polje<FinIzvestaj>(f, "prikazaniIzvestaj")), "OK"));
-        Assert.False(ispravno);
-        Upisi(f, "002", "60");
+        dgv.CurrentCell = Red(f, "002").Cells["aop_id_aop"];
+        dgv.BeginEdit(true);
+        dgv.EditingControl.Text = "02";
+        Assert.Equal(new[] { "AOP nije unesen u ispravnom formatu (3 cifre):\n02" }, Dijalozi(() => dgv.CurrentCell = Red(f, "003").Cells["kol_1"], "OK"));
+        Assert.Same(Red(f, "002").Cells["aop_id_aop"], dgv.CurrentCell);
+        Assert.True(dgv.IsCurrentCellInEditMode);
+        dgv.CancelEdit();
+        dgv.CurrentCell = Red(f, "002").Cells["kol_1"];
+        dgv.BeginEdit(true);
+        dgv.EditingControl.Text = "60";
         Klik(f, "btnSaveIspravke");
         Assert.Equal(60.0, Vrednost("49416000001", "002"));
 

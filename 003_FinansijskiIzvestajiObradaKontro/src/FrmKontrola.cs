@@ -677,7 +677,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
 
             //obradi se samo ako se dodaje red ili je ćelija izmenjena
             if (!dgvIzvestaj.CurrentRow.IsNewRow)
-                if (!dgvIzvestaj.IsCurrentCellDirty)
+                if (!dgvIzvestaj.IsCurrentCellInEditMode) // Mono never sets IsCurrentCellDirty
                 {
                     return;
                 }

@@ -1257,11 +1257,11 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
 
                 // The cell is validated before the row, so an invalid value is reported once for
                 // its own cell before the row-level message.
-                if (dgvIzvestaj.IsCurrentCellDirty || dgvIzvestaj.IsCurrentRowDirty)
+                if (dgvIzvestaj.IsCurrentCellInEditMode || dgvIzvestaj.IsCurrentRowDirty) // Mono never sets IsCurrentCellDirty
                 {
                     Debug.WriteLine("Dirty");
 
-                    if (dgvIzvestaj.IsCurrentCellDirty)
+                    if (dgvIzvestaj.IsCurrentCellInEditMode)
                     {
                         //pokretanje validacije aop-a ili numeric polja trenutne celije
                         if (!DgvIzvestaj_validateCell(dgvIzvestaj.CurrentCell.ColumnIndex, dgvIzvestaj.CurrentCell.EditedFormattedValue.ToString(), dgvIzvestaj.CurrentCell.RowIndex, dgvIzvestaj, prikazaniIzvestaj))
