@@ -50,12 +50,9 @@ public class KontrolaClientTests
         return f;
     }
 
-    static T Polje<T>(object o, string ime) =>
-        (T)o.GetType().GetField(ime, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
     static void Klik(FrmKontrola f, string ime)
     {
-        object c = Polje<object>(f, ime);
+        object c = Ui.Ctl<object>(f, ime);
         if (c is Button b) b.PerformClick(); else ((ToolStripButton)c).PerformClick();
         Application.DoEvents();
     }
@@ -66,15 +63,15 @@ public class KontrolaClientTests
     /// <summary>Searches the register by protocol in every state and clicks the filer's row.</summary>
     static void Odaberi(FrmKontrola f, string protokol)
     {
-        Polje<TextBox>(f, "txtProtokol").Text = protokol;
-        Polje<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem = "Sva";
+        Ui.Ctl<TextBox>(f, "txtProtokol").Text = protokol;
+        Ui.Ctl<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem = "Sva";
         Klik(f, "btnPretrazi");
-        var registar = Polje<DataGridView>(f, "dgvStanjeRegistra");
+        var registar = Ui.Ctl<DataGridView>(f, "dgvStanjeRegistra");
         int red = registar.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["protokol"].Value.ToString() == protokol).Index;
         Handler(f, "dgvStanjeRegistra_CellClick", registar, new DataGridViewCellEventArgs(1, red));
     }
 
-    static DataGridView Izvestaj(FrmKontrola f) => Polje<DataGridView>(f, "dgvIzvestaj");
+    static DataGridView Izvestaj(FrmKontrola f) => Ui.Ctl<DataGridView>(f, "dgvIzvestaj");
 
     static DataGridViewRow Red(FrmKontrola f, string aop) =>
         Izvestaj(f).Rows.Cast<DataGridViewRow>().Single(r => r.Cells["aop_id_aop"].Value.ToString() == aop);
@@ -91,7 +88,7 @@ public class KontrolaClientTests
         dgv.CurrentCell = Red(f, aop).Cells["aop_id_aop"];
     }
 
-    static string Rezultat(FrmKontrola f) => Polje<TextBox>(f, "txtRezultatKontrole").Text;
+    static string Rezultat(FrmKontrola f) => Ui.Ctl<TextBox>(f, "txtRezultatKontrole").Text;
 
     static DataRow Preduzece(string protokol) =>
         Db.Query("SELECT status_unosa, status_kontrole, (SELECT id_korisnika FROM zakljucani_izvestaji z WHERE z.protokol=p.protokol) AS zakljucao" +
@@ -147,14 +144,14 @@ public class KontrolaClientTests
 
         var f = Forma(OgranicenKontrolor);
 
-        Assert.Equal("Kontrolor: ", Polje<Label>(f, "lblHeaderVrstaKorisnika").Text);
-        Assert.Equal("9413 - KONTROLOR OPSTINSKI", Polje<Label>(f, "lblUserName").Text);
-        Assert.Equal("011, 023", Polje<Label>(f, "lblOpstine").Text);
-        Assert.Contains("Godisnji", Polje<ComboBox>(f, "cbxPeriod").Items.Cast<object>().Select(o => o.ToString()));
-        Assert.Equal("Unos u toku- KONTROLOR", Polje<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem);
+        Assert.Equal("Kontrolor: ", Ui.Ctl<Label>(f, "lblHeaderVrstaKorisnika").Text);
+        Assert.Equal("9413 - KONTROLOR OPSTINSKI", Ui.Ctl<Label>(f, "lblUserName").Text);
+        Assert.Equal("011, 023", Ui.Ctl<Label>(f, "lblOpstine").Text);
+        Assert.Contains("Godisnji", Ui.Ctl<ComboBox>(f, "cbxPeriod").Items.Cast<object>().Select(o => o.ToString()));
+        Assert.Equal("Unos u toku- KONTROLOR", Ui.Ctl<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem);
         Assert.Equal(new[] { "Sve", "Kontrola popunjenosti", "Računska kontrola", LogickaKontrola.nazivKontrole },
-            Polje<ComboBox>(f, "cbxVrstaKontrole").Items.Cast<string>());
-        var protokoli = Polje<DataGridView>(f, "dgvStanjeRegistra").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["protokol"].Value.ToString()).ToList();
+            Ui.Ctl<ComboBox>(f, "cbxVrstaKontrole").Items.Cast<string>());
+        var protokoli = Ui.Ctl<DataGridView>(f, "dgvStanjeRegistra").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["protokol"].Value.ToString()).ToList();
         Assert.Contains("49411000001", protokoli);
         Assert.DoesNotContain("49411000002", protokoli);
         f.Dispose();
@@ -167,20 +164,20 @@ public class KontrolaClientTests
         Db.Exec("UPDATE preduzece SET vrste_posla_godina='2023' WHERE protokol='49412000001'");
         var f = Forma(Kontrolor);
 
-        Polje<TextBox>(f, "txtProtokol").Text = "49412000001";
-        Polje<TextBox>(f, "txtGodina").Text = "2023";
-        Polje<ComboBox>(f, "cbxPeriod").SelectedItem = "Godisnji";
-        Polje<TextBox>(f, "txtSifraVrstePosla").Text = "941";
-        Polje<TextBox>(f, "txtSifraDelatnosti").Text = "62010";
-        Polje<TextBox>(f, "txtSifraOpstine").Text = "023";
-        Polje<TextBox>(f, "txtJIB").Text = "4449412000001";
-        Polje<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem = "Unos u toku- KONTROLOR";
+        Ui.Ctl<TextBox>(f, "txtProtokol").Text = "49412000001";
+        Ui.Ctl<TextBox>(f, "txtGodina").Text = "2023";
+        Ui.Ctl<ComboBox>(f, "cbxPeriod").SelectedItem = "Godisnji";
+        Ui.Ctl<TextBox>(f, "txtSifraVrstePosla").Text = "941";
+        Ui.Ctl<TextBox>(f, "txtSifraDelatnosti").Text = "62010";
+        Ui.Ctl<TextBox>(f, "txtSifraOpstine").Text = "023";
+        Ui.Ctl<TextBox>(f, "txtJIB").Text = "4449412000001";
+        Ui.Ctl<ComboBox>(f, "cbxStanjeIzvestaja").SelectedItem = "Unos u toku- KONTROLOR";
         Klik(f, "btnPretrazi");
-        var registar = Polje<DataGridView>(f, "dgvStanjeRegistra");
+        var registar = Ui.Ctl<DataGridView>(f, "dgvStanjeRegistra");
         Assert.Equal("49412000001", registar.Rows.Cast<DataGridViewRow>().Single().Cells["protokol"].Value);
-        Assert.Equal("Broj pronadjenih obveznika: 1", Polje<Label>(f, "lblBrojObveznika").Text);
+        Assert.Equal("Broj pronadjenih obveznika: 1", Ui.Ctl<Label>(f, "lblBrojObveznika").Text);
 
-        var godina = Polje<TextBox>(f, "txtGodina");
+        var godina = Ui.Ctl<TextBox>(f, "txtGodina");
         godina.Text = "23";
         var provera = new CancelEventArgs();
         Assert.Equal(new[] { "Neispravan unos godine (4 cifre)" }, Dijalozi(() => Handler(f, "txtGodina_Validating", godina, provera), "OK"));
@@ -198,9 +195,9 @@ public class KontrolaClientTests
         Dijalozi(() => Klik(f, "btnSifrarnikDelatnosti"), Izaberi("62010"));
         Dijalozi(() => Klik(f, "btnSifrarnikOpstina"), Izaberi("023"));
 
-        Assert.Equal("941", Polje<TextBox>(f, "txtSifraVrstePosla").Text);
-        Assert.Equal("62010", Polje<TextBox>(f, "txtSifraDelatnosti").Text);
-        Assert.Equal("023", Polje<TextBox>(f, "txtSifraOpstine").Text);
+        Assert.Equal("941", Ui.Ctl<TextBox>(f, "txtSifraVrstePosla").Text);
+        Assert.Equal("62010", Ui.Ctl<TextBox>(f, "txtSifraDelatnosti").Text);
+        Assert.Equal("023", Ui.Ctl<TextBox>(f, "txtSifraOpstine").Text);
         f.Dispose();
     }
 
@@ -211,14 +208,14 @@ public class KontrolaClientTests
         var f = Forma(Kontrolor);
 
         Odaberi(f, "49414000001");
-        Assert.Contains("-NAZIV: Firma 49414000001", Polje<TextBox>(f, "txtOdabraniIzvestaj").Text);
+        Assert.Contains("-NAZIV: Firma 49414000001", Ui.Ctl<TextBox>(f, "txtOdabraniIzvestaj").Text);
         Klik(f, "btnPregled");
         Assert.Equal(new[] { "001", "002", "003", "201", "203" }, Izvestaj(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value.ToString()));
 
-        var delovi = Polje<ComboBox>(f, "cbxVrsteIzvestaja");
+        var delovi = Ui.Ctl<ComboBox>(f, "cbxVrsteIzvestaja");
         delovi.SelectedItem = "Bilans uspjeha K";
         Handler(f, "cbxVrsteIzvestaja_SelectionChangeCommitted", delovi, EventArgs.Empty);
-        Assert.Equal("BILANS USPJEHA K", Polje<Label>(f, "lblFinansijskiIzvestaj").Text);
+        Assert.Equal("BILANS USPJEHA K", Ui.Ctl<Label>(f, "lblFinansijskiIzvestaj").Text);
         Assert.Equal(new[] { "201", "203" }, Izvestaj(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value.ToString()));
         f.Dispose();
     }
@@ -235,10 +232,10 @@ public class KontrolaClientTests
         Assert.StartsWith("Logička kontrola je neispravna!", poruke[1]);
         Assert.Contains("IZVEŠTAJ NE ZADOVOLJAVA RAČUNSKU KONTROLU", Rezultat(f));
         Assert.Equal(WinRacunskaKontrola.bojaGreske, Red(f, "003").Cells["kol_1"].Style.BackColor);
-        Assert.Equal("Kraj ispravke", Polje<Button>(f, "btnIspravka").Text);
+        Assert.Equal("Kraj ispravke", Ui.Ctl<Button>(f, "btnIspravka").Text);
         Assert.Equal(Kontrolor, Preduzece("49415000001")["zakljucao"]);
 
-        var vrsta = Polje<ComboBox>(f, "cbxVrstaKontrole");
+        var vrsta = Ui.Ctl<ComboBox>(f, "cbxVrstaKontrole");
         foreach (var (kontrola, naslov) in new[] { ("Kontrola popunjenosti", "*KONTROLA POPUNJENOSTI*"), ("Računska kontrola", "*RAČUNSKA KONTROLA*"), (LogickaKontrola.nazivKontrole, "*LOGIČKA KONTROLA*") })
         {
             vrsta.SelectedItem = kontrola;
@@ -257,7 +254,7 @@ public class KontrolaClientTests
         var f = Forma(Kontrolor);
         Odaberi(f, "49416000001");
         Klik(f, "btnPregled");
-        Assert.Equal("... Nastavak ispravke", Polje<Button>(f, "btnIspravka").Text);
+        Assert.Equal("... Nastavak ispravke", Ui.Ctl<Button>(f, "btnIspravka").Text);
         Klik(f, "btnIspravka");
         Assert.Equal(Kontrolor, Preduzece("49416000001")["zakljucao"]);
 
@@ -288,7 +285,7 @@ public class KontrolaClientTests
 
         Klik(f, "btnIzlazIspravka");
         Assert.Equal(DBNull.Value, Preduzece("49416000001")["zakljucao"]);
-        Assert.Equal("... Nastavak ispravke", Polje<Button>(f, "btnIspravka").Text);
+        Assert.Equal("... Nastavak ispravke", Ui.Ctl<Button>(f, "btnIspravka").Text);
         f.Dispose();
     }
 
@@ -299,13 +296,13 @@ public class KontrolaClientTests
         var f = Forma(Kontrolor);
         Odaberi(f, "49416000002");
         Klik(f, "btnPregled");
-        Assert.Equal("...Nastavak unosa", Polje<Button>(f, "btnIspravka").Text);
+        Assert.Equal("...Nastavak unosa", Ui.Ctl<Button>(f, "btnIspravka").Text);
         Assert.StartsWith("UPOZORENJE!", Dijalozi(() => Klik(f, "btnIspravka"), "Yes").Single());
         Assert.Equal(1, Preduzece("49416000002")["status_unosa"]);
 
         Assert.Equal(new[] { "Korekcija veličine subjekta" }, Dijalozi(() => Klik(f, "button1"), "Cancel"));
 
-        Polje<CheckBox>(f, "checkBox1").Checked = true;
+        Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
         var poruke = Dijalozi(() => Klik(f, "btnIspravka"), "OK");
         Assert.Contains("Izveštaj zadovoljava kontrolu.", poruke.Single());
         DataRow p = Preduzece("49416000002");
@@ -328,10 +325,10 @@ public class KontrolaClientTests
         string sifra = null;
         Dijalozi(() => Klik(f, "tsBtnAopi"), (Action<Form>)(d =>
         {
-            aopi = Polje<DataGridView>(d, "dgvPregledAopa").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id_aop"].Value.ToString()).ToList();
-            var vp = Polje<TextBox>(d, "txtSifraVP");
+            aopi = Ui.Ctl<DataGridView>(d, "dgvPregledAopa").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id_aop"].Value.ToString()).ToList();
+            var vp = Ui.Ctl<TextBox>(d, "txtSifraVP");
             vp.Text = "";
-            Polje<Button>(d, "btnSifrarnikVP").PerformClick();
+            Ui.Ctl<Button>(d, "btnSifrarnikVP").PerformClick();
             sifra = vp.Text;
             d.Close();
         }), Izaberi("941"));
@@ -369,7 +366,7 @@ public class KontrolaClientTests
         Odaberi(drugi, "49419000001");
         Klik(drugi, "btnPregled");
         Assert.StartsWith(" Ispravku nad ovim izveštajem trenutno vrši KONTROLOR PRVI", Dijalozi(() => Klik(drugi, "btnIspravka"), "OK").Single());
-        Assert.False(Polje<bool>(drugi, "ispravka_u_toku"));
+        Assert.False(Ui.Ctl<bool>(drugi, "ispravka_u_toku"));
         Assert.Equal(Kontrolor, Preduzece("49419000001")["zakljucao"]);
 
         Dijalozi(() => Klik(prvi, "btnIzlazIspravka"));

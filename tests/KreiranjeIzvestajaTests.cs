@@ -36,9 +36,7 @@ public class KreiranjeIzvestajaTests
         File.Delete(LokalniFajl(protokol));
     }
 
-    static T Polje<T>(object o, string ime) => (T)o.GetType().GetField(ime, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-    static void Klik(Form f, string dugme) => Polje<Button>(f, dugme).PerformClick();
+    static void Klik(Form f, string dugme) => Ui.Ctl<Button>(f, dugme).PerformClick();
 
     /// <summary>Shown as 001 frm_spisakP shows it; Load runs here. Dialogs are answered by Dijalozi.</summary>
     static frmKreiranjeIzvestaja Forma(string protokol)
@@ -49,7 +47,7 @@ public class KreiranjeIzvestajaTests
         return f;
     }
 
-    static frmKreiranjeIzvestajaKontrolerKI Kontroler(frmKreiranjeIzvestaja f) => Polje<frmKreiranjeIzvestajaKontrolerKI>(f, "kontroler");
+    static frmKreiranjeIzvestajaKontrolerKI Kontroler(frmKreiranjeIzvestaja f) => Ui.Ctl<frmKreiranjeIzvestajaKontrolerKI>(f, "kontroler");
 
     static DataRow Red(frmKreiranjeIzvestaja f, string aop) =>
         Kontroler(f).finansijskiIzvestaj.dbIzvestaj.Select("aop_id_aop='" + aop + "'").Single();
@@ -57,7 +55,7 @@ public class KreiranjeIzvestajaTests
     /// <summary>Types into a grid cell and leaves it, as a user does (the edit ends in CellValidating).</summary>
     static void Upisi(frmKreiranjeIzvestaja f, string aop, string kolona, string tekst)
     {
-        var dgv = Polje<DataGridView>(f, "dgvIzvestaj");
+        var dgv = Ui.Ctl<DataGridView>(f, "dgvIzvestaj");
         var red = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["aop_id_aop"].Value.ToString() == aop);
         dgv.CurrentCell = red.Cells[kolona];
         dgv.BeginEdit(true);
@@ -135,10 +133,10 @@ public class KreiranjeIzvestajaTests
         Assert.True(k.dozvoljenUnos);
         Assert.Equal("Drvo T5-OTV", k.finansijskiIzvestaj.obveznik.naziv);
         Assert.Equal(2, k.finansijskiIzvestaj.obveznik.Racuni.DbRacuni.Rows.Count);
-        Assert.Equal(7, Polje<DataGridView>(f, "dgvIzvestaj").Rows.Count);   // 3 + 4 AOPs of the two parts
+        Assert.Equal(7, Ui.Ctl<DataGridView>(f, "dgvIzvestaj").Rows.Count);   // 3 + 4 AOPs of the two parts
         Assert.Equal(new[] { "Kompletan finansijski izveštaj", "Bilans stanja - aktiva", "Bilans uspjeha" },
-            Polje<ComboBox>(f, "cbxVrsteIzvestaja").Items.Cast<string>());
-        Assert.True(Polje<CheckBox>(f, "checkBox1").Visible);                 // param_korigovanaPrethodnaGodina has 905
+            Ui.Ctl<ComboBox>(f, "cbxVrsteIzvestaja").Items.Cast<string>());
+        Assert.True(Ui.Ctl<CheckBox>(f, "checkBox1").Visible);                 // param_korigovanaPrethodnaGodina has 905
         f.Dispose();
     }
 
@@ -163,10 +161,10 @@ public class KreiranjeIzvestajaTests
         Obveznik("T5-MIR", mirovanje: "DA");
         var f = Forma("T5-MIR");
 
-        Assert.False(Polje<DataGridView>(f, "dgvIzvestaj").Enabled);
-        Assert.False(Polje<Button>(f, "btnPokreniKontrolu").Enabled);
-        Assert.True(Polje<Button>(f, "btnKreiranjeIzvestaja").Enabled);
-        Assert.Contains("stanju mirovanja", Polje<TextBox>(f, "txtRezultatKontrole").Text);
+        Assert.False(Ui.Ctl<DataGridView>(f, "dgvIzvestaj").Enabled);
+        Assert.False(Ui.Ctl<Button>(f, "btnPokreniKontrolu").Enabled);
+        Assert.True(Ui.Ctl<Button>(f, "btnKreiranjeIzvestaja").Enabled);
+        Assert.Contains("stanju mirovanja", Ui.Ctl<TextBox>(f, "txtRezultatKontrole").Text);
         f.Dispose();
     }
 
@@ -178,7 +176,7 @@ public class KreiranjeIzvestajaTests
 
         var poruke = Dijalozi(() => Upisi(f, "001", "kol_1", "-5"), "OK");
         Assert.Contains("Dozvoljen je samo unos pozitivnih vrednosti", poruke.Single());
-        Polje<DataGridView>(f, "dgvIzvestaj").CancelEdit();
+        Ui.Ctl<DataGridView>(f, "dgvIzvestaj").CancelEdit();
         Assert.Equal(DBNull.Value, Red(f, "001")["kol_1"]);
 
         Upisi(f, "001", "kol_1", "100000"); Upisi(f, "001", "kol_2", "20000"); Upisi(f, "002", "kol_1", "50000");
@@ -194,8 +192,8 @@ public class KreiranjeIzvestajaTests
     {
         Obveznik("T5-FLT");
         var f = Forma("T5-FLT");
-        var cbx = Polje<ComboBox>(f, "cbxVrsteIzvestaja");
-        var dgv = Polje<DataGridView>(f, "dgvIzvestaj");
+        var cbx = Ui.Ctl<ComboBox>(f, "cbxVrsteIzvestaja");
+        var dgv = Ui.Ctl<DataGridView>(f, "dgvIzvestaj");
 
         cbx.SelectedItem = "Bilans uspjeha";
         f.GetType().GetMethod("cbxVrsteIzvestaja_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { cbx, EventArgs.Empty });
@@ -203,7 +201,7 @@ public class KreiranjeIzvestajaTests
         Assert.Equal(new[] { "201", "202", "203", "204" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value.ToString()));
         Assert.Equal("Tekuca godina", dgv.Columns["kol_1"].HeaderText);
         Assert.False(dgv.Columns["kol_3"].Visible);
-        Assert.Equal("BILANS USPJEHA", Polje<Label>(f, "lblFinansijskiIzvestaj").Text);
+        Assert.Equal("BILANS USPJEHA", Ui.Ctl<Label>(f, "lblFinansijskiIzvestaj").Text);
         f.Dispose();
     }
 
@@ -216,7 +214,7 @@ public class KreiranjeIzvestajaTests
 
         Klik(f, "btnPokreniKontrolu");
 
-        string rezultat = Polje<TextBox>(f, "txtRezultatKontrole").Text;
+        string rezultat = Ui.Ctl<TextBox>(f, "txtRezultatKontrole").Text;
         Assert.Contains("IZVEŠTAJ JE VALIDAN", rezultat);
         Assert.Contains("IZVEŠTAJ ZADOVOLJAVA KONTROLU POPUNJENOSTI", rezultat);
         Assert.Contains("IZVEŠTAJ ZADOVOLJAVA LOGIČKU KONTROLU", rezultat);
@@ -250,7 +248,7 @@ public class KreiranjeIzvestajaTests
         File.Delete(pdf);
         var f = Forma("T5-KRE");
         UpisiIzvestaj(f);
-        Polje<CheckBox>(f, "checkBox1").Checked = true;
+        Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
 
         Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf);
 
@@ -276,7 +274,7 @@ public class KreiranjeIzvestajaTests
         var poruke = Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf, "OK");
 
         Assert.Contains("Izveštaj ne zadovoljava propisana pravila kontrole", poruke[1]);
-        Assert.Contains("Neispravan AOP:203", Polje<TextBox>(f, "txtRezultatKontrole").Text);
+        Assert.Contains("Neispravan AOP:203", Ui.Ctl<TextBox>(f, "txtRezultatKontrole").Text);
         Assert.False(f.IsDisposed);
         Assert.Equal(0L, Db.Query("SELECT COUNT(*) FROM gd_izvjestaj WHERE protokol='T5-ZBIR'").Rows[0][0]);
         Assert.Equal(2, Db.Query("SELECT status_unosa FROM preduzece WHERE protokol='T5-ZBIR'").Rows[0][0]);

@@ -21,15 +21,6 @@ public class LogikaTests
         public static string Postavi(string cs) { string stara = connectionString; connectionString = cs; return stara; }
     }
 
-    static FinIzvestaj Izvestaj(string protokol)
-    {
-        Assert.Equal(100, UnosIzvestajaAplicationLogicControler.InicijalizujStatickeParametreZaPopunjavanjeObrazaca());
-        FinIzvestaj fi = new FinIzvestaj();
-        fi.obveznik.protokol = protokol;
-        Assert.Equal(0x7e, UnosIzvestajaAplicationLogicControler.InicijalizujIzvestajZaUnosPoProtokolu(fi));
-        return fi;
-    }
-
     [Fact]
     public void InicijalizujKorisnika_puni_korisnika_iz_baze()
     {
@@ -73,7 +64,7 @@ public class LogikaTests
         Db.Exec("DELETE FROM korisnici WHERE ID=9102; INSERT INTO korisnici (ID, ime_prezime, opstina, ovlastenje) VALUES (9102, 'Kontrolor Test', '000', 2)");
         Korisnik k = new Korisnik(9102);
         ObradaFiALControler.InicijalizujKorisnika(k);
-        FinIzvestaj fi = Izvestaj("T2-LOCK");
+        FinIzvestaj fi = TestData.Izvestaj("T2-LOCK");
         // as FrmKontrola prepares the shown report
         fi.StanjeDostupnostiIzvestajaZaObradu = new ZakljucaniIzvestaji();
         fi.ulogovaniKorisnik = k;
@@ -93,12 +84,12 @@ public class LogikaTests
         TestData.Obveznik("T3-RK-OK", 2, "001", 100.5, "002", 50.25, "003", 150.75);
         TestData.Obveznik("T3-RK-NOK", 2, "001", 100.0, "002", 50.0, "003", 160.0);
 
-        FinIzvestaj ok = Izvestaj("T3-RK-OK");
+        FinIzvestaj ok = TestData.Izvestaj("T3-RK-OK");
         ok.Set_odabrDeoIzvestaja_1id();
         RacunskaKontrola rk = new RacunskaKontrola(ok);
         Assert.Equal(OpstaKontrola.kontrolaIspravna, rk.PozivanjeKontrole(rk, ok));
 
-        FinIzvestaj nok = Izvestaj("T3-RK-NOK");
+        FinIzvestaj nok = TestData.Izvestaj("T3-RK-NOK");
         nok.Set_odabrDeoIzvestaja_1id();
         rk = new RacunskaKontrola(nok);
         Assert.Equal(OpstaKontrola.kontrolaNeispravna, rk.PozivanjeKontrole(rk, nok));
@@ -111,12 +102,12 @@ public class LogikaTests
         TestData.Obveznik("T3-LK-OK", 2, "001", 10.0, "002", 5.0, "003", 15.0);
         TestData.Obveznik("T3-LK-NOK", 2, "001", -20.0, "002", 5.0, "003", -15.0);
 
-        FinIzvestaj ok = Izvestaj("T3-LK-OK");
+        FinIzvestaj ok = TestData.Izvestaj("T3-LK-OK");
         LogickaKontrola lk = new LogickaKontrola(ok);
         Assert.True(BoolKontrola.StanjeOperacije(lk.signal));
         Assert.Equal(OpstaKontrola.kontrolaIspravna, lk.PozivanjeKontrole(lk, ok));
 
-        FinIzvestaj nok = Izvestaj("T3-LK-NOK");
+        FinIzvestaj nok = TestData.Izvestaj("T3-LK-NOK");
         lk = new LogickaKontrola(nok);
         Assert.Equal(OpstaKontrola.kontrolaNeispravna, lk.PozivanjeKontrole(lk, nok));
         Assert.Equal(new[] { "1" }, lk.arrayRedniBrojeviProveraSaGreskom);
@@ -128,7 +119,7 @@ public class LogikaTests
     {
         TestData.Obveznik("T3-KP-NOK", 2, "002", 5.0, "003", 5.0);
 
-        FinIzvestaj fi = Izvestaj("T3-KP-NOK");
+        FinIzvestaj fi = TestData.Izvestaj("T3-KP-NOK");
         KontrolaPopunjenosti kp = new KontrolaPopunjenosti(fi);
         Assert.Equal(OpstaKontrola.kontrolaNeispravna, kp.PozivanjeKontrole(kp, fi));
         Assert.Equal(new[] { "1" }, kp.arrayRedniBrojeviProveraSaGreskom);

@@ -18,10 +18,7 @@ public class PdfTests
             "INSERT INTO ziro_racuni (protokol, racun, oznaka) VALUES (@p0, '555-0000000001-11', 'A')", protokol);
         if (saKnjigovodjom)
             Db.Exec("INSERT INTO knjigovodja (protokol, sertifikat, ime_prezime, jib, preduzece) VALUES (@p0, 'S-77', 'Mira Test', '4400000000099', 'Biro Knjiga d.o.o.')", protokol);
-        Assert.Equal(100, UnosIzvestajaAplicationLogicControler.InicijalizujStatickeParametreZaPopunjavanjeObrazaca());
-        FinIzvestaj fi = new FinIzvestaj();
-        fi.obveznik.protokol = protokol;
-        Assert.Equal(0x7e, UnosIzvestajaAplicationLogicControler.InicijalizujIzvestajZaUnosPoProtokolu(fi));
+        FinIzvestaj fi = TestData.Izvestaj(protokol);
         fi.aopi = new Aop(fi.obveznik.sifraVrstePosla, fi.obveznik.godina, fi.obveznik.period);
         Assert.Equal(0x88, UnosIzvestajaAplicationLogicControler.VratiSemuAopa(fi.aopi));
         return fi;

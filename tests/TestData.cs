@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using FinansijskiIzvestaji.Logika.Controllers;
+using FinansijskiIzvestaji.Logika.ModelADO;
+using Xunit;
 
 namespace System.Runtime.CompilerServices
 {
@@ -26,5 +29,15 @@ static class TestData
         for (int i = 0; i < aopVrednosti.Length; i += 2)
             Db.Exec("INSERT INTO gd_izvjestaj (aop_id_aop, id_izvjestaja, protokol, preduzece_JIB, kol_1) VALUES (@p0, 1, @p1, '4400000000001', @p2)",
                 aopVrednosti[i], protokol, aopVrednosti[i + 1]);
+    }
+
+    /// <summary>The filer's report loaded as the entry form loads it (UnosIzvestajaAplicationLogicControler).</summary>
+    public static FinIzvestaj Izvestaj(string protokol)
+    {
+        Assert.Equal(100, UnosIzvestajaAplicationLogicControler.InicijalizujStatickeParametreZaPopunjavanjeObrazaca());
+        FinIzvestaj fi = new FinIzvestaj();
+        fi.obveznik.protokol = protokol;
+        Assert.Equal(0x7e, UnosIzvestajaAplicationLogicControler.InicijalizujIzvestajZaUnosPoProtokolu(fi));
+        return fi;
     }
 }
