@@ -1,6 +1,6 @@
 // Stand-in for the outside expression library Eval3 (no registry serves it): only the members
 // that RacunskaKontrola and frmKreiranjeIzvestajaKontrolerKI call. The text is evaluated by the
-// DynamicExpresso package; a numeric result comes back as a boxed double.
+// DynamicExpresso package, numeric literals as double; a numeric result comes back as a boxed double.
 using System;
 using System.Linq;
 using System.Linq.Expressions;
@@ -23,7 +23,7 @@ namespace Eval3
 
     public class Evaluator
     {
-        private readonly Interpreter interpreter = new Interpreter();
+        private readonly Interpreter interpreter = new Interpreter().SetDefaultNumberType(DefaultNumberType.Double);
 
         public Evaluator(eParserSyntax syntax, bool caseSensitive)
         {

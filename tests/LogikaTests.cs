@@ -81,7 +81,7 @@ public class LogikaTests
     [Fact]
     public void Racunska_kontrola_prijavljuje_pogresan_zbir_a_propusta_tacan()
     {
-        TestData.Obveznik("T3-RK-OK", 2, "001", 100.5, "002", 50.25, "003", 150.75);
+        TestData.Obveznik("T3-RK-OK", 2, "001", 2000000000.0, "002", 500000000.0, "003", 2500000000.0);
         TestData.Obveznik("T3-RK-NOK", 2, "001", 100.0, "002", 50.0, "003", 160.0);
 
         FinIzvestaj ok = TestData.Izvestaj("T3-RK-OK");

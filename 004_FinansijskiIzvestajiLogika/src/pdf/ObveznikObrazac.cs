@@ -619,7 +619,6 @@ namespace FinansijskiIzvestaji.Logika.pdf
         {
             knjigovodja knjig = new knjigovodja();
             MySqlConnection connection;
-            // The timeout value is given in seconds.
             string connectionString = Postavke.ConnectionString;
             connection = new MySqlConnection();
             connection.ConnectionString = connectionString;
