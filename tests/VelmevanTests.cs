@@ -194,6 +194,8 @@ public class VelmevanTests
         Ui.Run(() =>
         {
             var f = Prijava();
+            Popuni(f, "4400046101029");
+            Ui.Ctl<Button>(f, "button1").PerformClick();
             Popuni(f, "4400046101045");
             Ui.Ctl<Button>(f, "bt_otvori_unos").PerformClick();
             Popuni(f, "4400046101053");
@@ -209,6 +211,9 @@ public class VelmevanTests
         Assert.Equal("630", bud.Rows[0][0]);
         Assert.Equal("Van perioda", bud.Rows[0][1]);
         Assert.Contains(Ui.Poruke, p => p.StartsWith("Uspješno unijet izvještaj! UNOS NASTAVITE IZ FORME KONTROLE."));
+        SvakiSvojProtokol("4400046101029", "4400046101045", "4400046101053");
+        // the stored time is on a 24-hour clock
+        Assert.True(Math.Abs((DateTime.Now - (DateTime)Db.Query("SELECT datum FROM preduzece WHERE JIB='4400046101045'").Rows[0][0]).TotalMinutes) < 5);
     }
 
     [Fact]
@@ -217,6 +222,8 @@ public class VelmevanTests
         Ui.Run(() =>
         {
             var f = Prijava();
+            Popuni(f, "4400046101037");
+            Ui.Ctl<Button>(f, "button1").PerformClick();
             Popuni(f, "4400046101061");
             Ui.Ctl<ToolStripMenuItem>(f, "importIzvjestajaBezProtokolaUNOSNOVOGToolStripMenuItem").PerformClick();
             Popuni(f, "4400046101086");
@@ -230,6 +237,15 @@ public class VelmevanTests
         Assert.Equal("630", Db.Query("SELECT vrste_posla_sifra FROM preduzece WHERE JIB='4400046101086'").Rows[0][0]);
         Assert.Contains(Ui.Poruke, p => p.StartsWith("Uspješno unijet izvještaj!"));
         Assert.DoesNotContain("Preduzeće vec postoji u bazi!", Ui.Poruke);
+        SvakiSvojProtokol("4400046101037", "4400046101061", "4400046101086");
+    }
+
+    /// <summary>Each saved row has a protocol of its own (not NULL, not empty, not shared).</summary>
+    static void SvakiSvojProtokol(params string[] jibovi)
+    {
+        var protokoli = jibovi.Select(j => Db.Query("SELECT protokol FROM preduzece WHERE JIB=@p0", j).Rows[0][0] as string).ToList();
+        Assert.All(protokoli, p => Assert.False(string.IsNullOrEmpty(p)));
+        Assert.Equal(jibovi.Length, protokoli.Distinct().Count());
     }
 
     [Fact]

@@ -195,7 +195,7 @@ namespace Velmevan
             }
             catch (Exception ex3)
             {
-                string vrijeme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 conn.Close();
                 greska_servera = true;

@@ -263,7 +263,7 @@ namespace Velmevan
             {
                 // Logged with the operator id so the entry can be traced to the user who triggered
                 // the lookup.
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Greška prilikom komunikacije sa bazom!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), time);
             }
@@ -282,7 +282,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 // The timer is stopped when the second Access connection fails.
                 timer1.Enabled = false;
                 MessageBox.Show("Nije se moguće spojiti na bazu!" + ex);
@@ -318,7 +318,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije se moguće spojiti na bazu!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), time);
                 // After a failed load, the tax number field and the open button are disabled, so
@@ -349,7 +349,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovate status pravnog lica!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), time);
             }
@@ -382,7 +382,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovanje polja angazovanje ovlastenog lica!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), time);
             }
@@ -408,7 +408,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovanje polja velicina pravnog lica!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), time);
             }
@@ -434,7 +434,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovanje polja primjenjeni standrardi izvjestavanja!!!" + error, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), time);
             }
@@ -460,7 +460,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string time = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovanje polja vlasnistvo!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), time);
             }
@@ -798,7 +798,7 @@ namespace Velmevan
             }
             catch (Exception errorr)
             {
-                string dt1 = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dt1 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Preduzeće vec postoji u bazi!" + errorr, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 ocistiPodatke();
                 con.Close();

@@ -647,9 +647,7 @@ namespace Velmevan
                 }
                 catch (Exception ex)
                 {
-                    // Format "hh" is the 12-hour clock with no AM/PM marker, so morning and
-                    // afternoon times look the same.
-                    string data = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     greska.upisiGresku(ex.ToString(), Korisnik.ToString(), data);
 
 
@@ -676,7 +674,7 @@ namespace Velmevan
                 }
                 catch (Exception ex)
                 {
-                    string data = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     greska.upisiGresku(ex.ToString(), Korisnik.ToString(), data);
 
                 }
@@ -708,7 +706,7 @@ namespace Velmevan
                 SpajanjeMysql();
 
                 con.Open();
-                string datum = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string datum = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 string Jib = txt_jib.Text;
 
@@ -736,6 +734,7 @@ namespace Velmevan
                     formirajProtokol.VrstaPosla = pd.VrstaPosla.ToString();
                     formirajProtokol.VrstaPoslaPeriod = pd.VrstaIzvjestaja.ToString();
                     formirajProtokol.VrstaPoslaGodina = pd.Godina.ToString();
+                    idarhiva = formirajProtokol.FormirajProtokolIzbaze().ToString();
 
 
 
@@ -744,8 +743,8 @@ namespace Velmevan
 
 
                     // The protocol number is written back onto the row just inserted. The row is
-                    // matched by JIB and red_br_izvj. idarhiva and id must already be set by
-                    // UzmiIdArhiva and UzmiIDArhivaKorisnika.
+                    // matched by JIB and red_br_izvj. idarhiva is the protocol formed above and id
+                    // must already be set by UzmiIdArhiva.
                     cmd2.CommandText = "UPDATE preduzece SET protokol = @p0 WHERE JIB = @p1 AND red_br_izvj = @p2";
                     cmd2.Parameters.Clear();
                     DodajParametre(cmd2, idarhiva, pd.Jib, id);
@@ -787,7 +786,7 @@ namespace Velmevan
 
                 SpajanjeMysql();
 
-                string datum = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string datum = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 string Jib = txt_jib.Text;
                 string mirovanje = "NE";
@@ -824,6 +823,10 @@ namespace Velmevan
                     formirajProtokol.VrstaPosla = pd.VrstaPosla.ToString();
                     formirajProtokol.VrstaPoslaPeriod = "Vanperioda";
                     formirajProtokol.VrstaPoslaGodina = pd.Godina.ToString();
+                    cmd2.CommandText = "UPDATE preduzece SET protokol = @p0 WHERE JIB = @p1 AND red_br_izvj = @p2";
+                    cmd2.Parameters.Clear();
+                    DodajParametre(cmd2, formirajProtokol.FormirajProtokolIzbaze().ToString(), pd.Jib, id);
+                    cmd2.ExecuteNonQuery();
                     frmSpisak.uzmiPodatkePreduzeca(pd.Jib, pd.Naziv, pd.Sjediste);
                     con.Close();
 

@@ -771,9 +771,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                // The "hh" format is a 12-hour clock with no AM/PM marker, so logged times before
-                // and after noon look the same.
-                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Nije moguće spojiti se na bazu i pokupiti opštine!!!", "Greška", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
@@ -816,7 +814,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Nije moguće uzeti opstinu operatera za arhivu!!!", "Greška", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
@@ -852,7 +850,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Nije moguće uzeti ID za arhivu!!!", "Greška", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
@@ -896,7 +894,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Nije moguće uzeti ID za arhivu!!!" + error, "Greška", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
@@ -957,7 +955,7 @@ namespace Velmevan
             }
             catch (Exception error)
             {
-                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string preciznoVrijeme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Nije moguce upisati u bazu da  korisnik vise nije prijavljen!!!", "Greška", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 

@@ -39,7 +39,7 @@ namespace Velmevan
             }
             catch (Exception e1)
             {
-                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele Preduzeća!", " Brisanje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(e1.ToString(), Korisnik.ToString(), vrijeme);
                 con.Close();
@@ -65,7 +65,7 @@ namespace Velmevan
                 }
                 catch (Exception e1)
                 {
-                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele polugodišnjih!", " Brisanje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     greska.upisiGresku(e1.ToString(), Korisnik.ToString(), vrijeme);
                     con.Close();
@@ -86,7 +86,7 @@ namespace Velmevan
                 }
                 catch (Exception e1)
                 {
-                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele godišnjih!" + e1);
                     this.con.Close();
                 }
@@ -258,7 +258,7 @@ namespace Velmevan
             }
             catch (Exception e)
             {
-                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Greška kod spajanja na access bazu", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(e.ToString(), Korisnik.ToString(), vrijeme);
                 con2.Close();
@@ -501,7 +501,7 @@ namespace Velmevan
                 {
 
 
-                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     string jib = txt_jib.Text;
 
                     string mt1 = "DA";
@@ -612,7 +612,7 @@ namespace Velmevan
                 }
                 catch (Exception k)
                 {
-                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     // Every exception in the block lands here under the message "company already
                     // exists", including bad date strings and failures while building the
                     // protocol.
@@ -668,7 +668,7 @@ namespace Velmevan
             }
             catch (Exception re)
             {
-                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće upisati protokol!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(re.ToString(), Korisnik.ToString(), vrijeme);
                 con.Close();
@@ -707,7 +707,7 @@ namespace Velmevan
             }
             catch (Exception re)
             {
-                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće upisati status ispravan!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(re.ToString(), Korisnik.ToString(), vrijeme);
                 con.Close();
@@ -845,7 +845,7 @@ namespace Velmevan
             }
             catch (Exception re)
             {
-                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovate Ispravku!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(re.ToString(), Korisnik.ToString(), vrijeme);
 
@@ -892,7 +892,7 @@ namespace Velmevan
 
             catch (Exception ek)
             {
-                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Greška prilikom komunikacije sa bazom!" + ek, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 greska.upisiGresku(ek.ToString(), Korisnik.ToString(), vrijeme);
             }

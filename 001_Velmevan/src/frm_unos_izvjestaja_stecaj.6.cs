@@ -129,8 +129,8 @@ namespace Velmevan
                     cmd.Parameters.AddWithValue("@status_kontrole", VrijednostParametra(status_kontrole));
                     cmd.ExecuteNonQuery();
 
-                    // These lookups run after the insert and before the connection is closed, and
-                    // they set the archive id used as the protocol below.
+                    // These lookups run after the insert and before the connection is closed; the
+                    // protocol is formed from them below.
                     UzmiIdArhiva();
                     UzmiIDArhivaKorisnika();
                     UzmiOpstinuOperatera();
@@ -139,6 +139,7 @@ namespace Velmevan
                     formirajProtokol.VrstaPosla = pd.VrstaPosla.ToString();
                     formirajProtokol.VrstaPoslaPeriod = pd.VrstaIzvjestaja.ToString();
                     formirajProtokol.VrstaPoslaGodina = pd.Godina.ToString();
+                    idarhiva = formirajProtokol.FormirajProtokolIzbaze().ToString();
 
                     // The connection is closed and reopened around the update, and the command is
                     // reused with its parameters cleared and rebound to the same connection.

@@ -147,7 +147,7 @@ namespace Velmevan.Classes
             }
             catch (Exception ex)
             {
-                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće uzeti ID za arhivu!!!" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 con.Close();
                 return id_unosaK;
@@ -209,7 +209,7 @@ namespace Velmevan.Classes
             }
             catch (Exception ex)
             {
-                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 Exception isx = new Exception("Greška prilikom spajanja na server. Greška: " + ex.Message, ex);
 
             }

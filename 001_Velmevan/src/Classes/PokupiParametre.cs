@@ -84,7 +84,7 @@ namespace Velmevan.Classes
             }
             catch (Exception ex)
             {
-                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 Exception isx = new Exception("Greška prilikom spajanja na server. Greška: " + ex.Message, ex);
                
             }
@@ -125,7 +125,7 @@ namespace Velmevan.Classes
             }
             catch (Exception ex)
             {
-                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string trenutnoVreme = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće uzeti nazive tabela iz baze!!!" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 con.Close();
                 
