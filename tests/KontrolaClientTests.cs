@@ -158,6 +158,19 @@ public class KontrolaClientTests
     }
 
     [Fact]
+    public void Start_sa_nepoznatim_korisnikom_javlja_gresku_i_zatvara_formu()
+    {
+        Db.Exec("DELETE FROM korisnici WHERE ID=9419");
+        string poruka = null;
+        Dijalozi(() => Application.Run(new FrmKontrola(9419)), (Action<Form>)(d =>
+        {
+            poruka = d.Controls.OfType<Label>().Single().Text;
+            d.Close();
+        }));
+        Assert.Contains("Neuspešna inicijalizacija korisnika!", poruka);
+    }
+
+    [Fact]
     public void Pretraga_po_svim_kriterijumima_nalazi_obveznika_a_godina_od_dve_cifre_se_odbija()
     {
         Obveznik("49412000001", "023", 1, Ispravan);
@@ -282,6 +295,12 @@ public class KontrolaClientTests
         dgv.EditingControl.Text = "60";
         Klik(f, "btnSaveIspravke");
         Assert.Equal(60.0, Vrednost("49416000001", "002"));
+        dgv.ClearSelection();
+        Red(f, "001").Selected = true;
+        Klik(f, "btnObrisiRed");
+        Assert.DoesNotContain("001", dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["aop_id_aop"].Value?.ToString()));
+        Klik(f, "btnSaveIspravke");
+        Assert.Null(Vrednost("49416000001", "001"));
 
         Klik(f, "btnIzlazIspravka");
         Assert.Equal(DBNull.Value, Preduzece("49416000001")["zakljucao"]);
@@ -300,7 +319,14 @@ public class KontrolaClientTests
         Assert.StartsWith("UPOZORENJE!", Dijalozi(() => Klik(f, "btnIspravka"), "Yes").Single());
         Assert.Equal(1, Preduzece("49416000002")["status_unosa"]);
 
-        Assert.Equal(new[] { "Korekcija veličine subjekta" }, Dijalozi(() => Klik(f, "button1"), "Cancel"));
+        FinansijskiIzvestaji.Logika.ModelADO.Velicina.db_Velicina = null;   // the size dialog opened first in a session
+        int velicine = 0;
+        Assert.Equal(new[] { "Korekcija veličine subjekta" }, Dijalozi(() => Klik(f, "button1"), (Action<Form>)(d =>
+        {
+            velicine = d.Controls.OfType<ComboBox>().Single().Items.Count;
+            d.Close();
+        })));
+        Assert.True(velicine > 0);
 
         Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
         var poruke = Dijalozi(() => Klik(f, "btnIspravka"), "OK");
@@ -325,6 +351,7 @@ public class KontrolaClientTests
         string sifra = null;
         Dijalozi(() => Klik(f, "tsBtnAopi"), (Action<Form>)(d =>
         {
+            Ui.Ctl<Button>(d, "btnPrikazi").PerformClick();   // as opened
             aopi = Ui.Ctl<DataGridView>(d, "dgvPregledAopa").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id_aop"].Value.ToString()).ToList();
             var vp = Ui.Ctl<TextBox>(d, "txtSifraVP");
             vp.Text = "";

@@ -82,7 +82,7 @@ public class KreiranjeIzvestajaTests
         var tajmer = new Timer { Interval = 100 };
         tajmer.Tick += (s, e) =>
         {
-            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
+            Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
             if (d == null || d.Tag as string == "odgovoreno") return;
             d.Tag = "odgovoreno";
             string odgovor = red.Dequeue();
@@ -178,6 +178,9 @@ public class KreiranjeIzvestajaTests
         Assert.Contains("Dozvoljen je samo unos pozitivnih vrednosti", poruke.Single());
         Ui.Ctl<DataGridView>(f, "dgvIzvestaj").CancelEdit();
         Assert.Equal(DBNull.Value, Red(f, "001")["kol_1"]);
+        poruke = Dijalozi(() => Upisi(f, "001", "kol_1", "abc"), "OK");
+        Assert.StartsWith("UNESITE BROJ!", poruke.Single());
+        Ui.Ctl<DataGridView>(f, "dgvIzvestaj").CancelEdit();
 
         Upisi(f, "001", "kol_1", "100000"); Upisi(f, "001", "kol_2", "20000"); Upisi(f, "002", "kol_1", "50000");
 
@@ -246,13 +249,21 @@ public class KreiranjeIzvestajaTests
         Obveznik("T5-KRE");
         string pdf = Path.Combine(Path.GetTempPath(), "T5-KRE.pdf");
         File.Delete(pdf);
-        var f = Forma("T5-KRE");
-        UpisiIzvestaj(f);
-        Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
+        var vlasnik = new Form();   // 001's list, which shows the form modally
+        vlasnik.Show();
+        var f = new frmKreiranjeIzvestaja("T5-KRE");
+        f.Shown += delegate
+        {
+            UpisiIzvestaj(f);
+            Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
+            Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf);
+            if (f.DialogResult == DialogResult.None) f.Close();   // not closed by the job: the asserts below fail
+        };
 
-        Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf);
+        f.ShowDialog(vlasnik);
 
-        Assert.True(f.IsDisposed);
+        Assert.True(vlasnik.Enabled);
+        vlasnik.Dispose();
         Assert.Equal(7L, Db.Query("SELECT COUNT(*) FROM gd_izvjestaj WHERE protokol='T5-KRE'").Rows[0][0]);
         Assert.Equal(150000.0, Db.Query("SELECT kol_1 FROM gd_izvjestaj WHERE protokol='T5-KRE' AND aop_id_aop='003'").Rows[0][0]);
         var stanje = Db.Query("SELECT status_unosa, status_kontrole FROM preduzece WHERE protokol='T5-KRE'").Rows[0];

@@ -63,9 +63,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             // each review and check.
             txtRezultatKontrole.Font = new System.Drawing.Font(txtRezultatKontrole.Font.FontFamily, txtRezultatKontrole_defFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             MyInit();
-            // If user or register setup fails, the form disposes itself; the following lines still
-            // run on the disposed form.
-            if (!frm_uspesnaInit) this.Dispose();
+            // If user or register setup fails, the form closes itself once Load has returned (closed
+            // inside Load, Mono disposes the form it is still showing).
+            if (!frm_uspesnaInit) { this.BeginInvoke(new MethodInvoker(this.Close)); return; }
             
             odabraniObveznik = new FinIzvestaj();
             odabraniObveznik.StanjeDostupnostiIzvestajaZaObradu = new ZakljucaniIzvestaji();

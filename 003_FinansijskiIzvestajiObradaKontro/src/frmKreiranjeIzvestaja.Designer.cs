@@ -395,6 +395,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             this.dgvIzvestaj.TabIndex = 1;
             this.dgvIzvestaj.TabStop = false;
             this.dgvIzvestaj.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvIzvestaj_CellValidating);
+            this.dgvIzvestaj.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvIzvestaj_DataError);
             this.dgvIzvestaj.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvIzvestaj_RowPostPaint);
             // 
             // frmKreiranjeIzvestaja

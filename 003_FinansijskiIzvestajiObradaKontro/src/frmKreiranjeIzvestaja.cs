@@ -176,6 +176,16 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             }
         }
 
+        /// <summary>
+        /// Mono parses the typed value before CellValidating; a value it cannot parse is answered
+        /// here by the same check, and the cell stays in edit mode.
+        /// </summary>
+        private void dgvIzvestaj_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            kontroler.validacijaUneseneVrednostIzvestaja(dgvIzvestaj.CurrentCell.EditedFormattedValue.ToString(), dgvIzvestaj.CurrentRow.Cells[aopDgvColIndx].Value.ToString(),
+                (int)dgvIzvestaj.CurrentRow.Cells[idIzvestajaDgvColIndx].Value, e.ColumnIndex);
+        }
+
         private void btnPokreniKontrolu_Click(object sender, EventArgs e)
         {
             
@@ -297,7 +307,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                     if (frmKreiranjeIzvestajaKontrolerKI.StanjeOperacije(signal, true) && kontroler.kontrola.zadovoljenaKontrola)
                     {
 
-                        Dispose();
+                        Close();
 
                     }
                 }

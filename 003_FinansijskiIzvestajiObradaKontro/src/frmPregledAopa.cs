@@ -30,6 +30,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         {
             InitializeComponent();
             this.txtSifraVP.Text = vp;
+            this.txtGodina.Text = godina;
             this.NapuniKomboVrsteKontrole();
             this.NapuniKomboPeriodi(period);
             this.bs_aopi = new BindingSource();

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using FinansijskiIzvestaji.Logika;
+using FinansijskiIzvestaji.Logika.Controllers;
 using FinansijskiIzvestaji.Logika.ModelADO;
 using MySql.Data.MySqlClient;
 
@@ -39,6 +40,8 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
 
             // The combo lists the rows of Velicina.db_Velicina in order, so an item's index is
             // its row there.
+            if (Velicina.db_Velicina == null)
+                ObradaFiALControler.InicijalizujStatickeParametreObveznik();
             WinVelicina.NapuniKombo(cbxVelicina);
             for (int i = 0; i < cbxVelicina.Items.Count; i++)
                 if ((int)Velicina.db_Velicina.Rows[i][Velicina.col_id] == fi.obveznik.velicina)

@@ -1016,7 +1016,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
 
         /// <summary>
         /// Undoes every change since the table last accepted changes, not just the current cell.
-        /// Esc first cancels a cell still being edited, then EndEdit pushes any pending row into
+        /// A cell still being edited is cancelled first, then EndEdit pushes any pending row into
         /// the table, so that RejectChanges can roll it back too.
         /// </summary>
         public static void DgvIzvestajPonistiIzmene(DataGridView dgvIzvestaj, FinIzvestaj prikazaniIzvestaj)
@@ -1024,9 +1024,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
             //kada se kuca escape da se ponistavaju izmene u izvestaju 
             if (dgvIzvestaj.CurrentCell.IsInEditMode)
             {
-                // SendKeys queues the key to the focused control, so the grid must have focus for
-                // the edit to be cancelled.
-                SendKeys.Send("{Esc}");
+                dgvIzvestaj.CancelEdit();
             }
             ((BindingSource)dgvIzvestaj.DataSource).EndEdit();
             prikazaniIzvestaj.dbIzvestaj.RejectChanges();
@@ -1034,10 +1032,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
         }
 
         /// <summary>
-        /// Deletes the selected row by sending Del to the grid. This works only while
-        /// AllowUserToDeleteRows is on, which InitIspravka sets during correction. The placeholder
-        /// row for new entries cannot be deleted, and trying gives the same message as selecting
-        /// nothing.
+        /// Deletes the selected row from the grid's data source, as the Delete key does. The
+        /// placeholder row for new entries cannot be deleted, and trying gives the same message as
+        /// selecting nothing.
         /// </summary>
         public static void DgvObrisiSelectRed(DataGridView dgvIzvestaj)
         {
@@ -1057,11 +1054,10 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
                 {
                 if (dgvIzvestaj.CurrentCell.IsInEditMode)
                 {
-                    // A cell in edit mode would take the Del key itself, so Esc leaves the edit
-                    // first and Del then reaches the row.
-                    SendKeys.Send("{Esc}");
+                    // A cell in edit mode is cancelled first.
+                    dgvIzvestaj.CancelEdit();
                 }
-                SendKeys.Send("{Del}");
+                ((BindingSource)dgvIzvestaj.DataSource).RemoveAt(dgvIzvestaj.SelectedRows[0].Index);
                 }
             }
         }
