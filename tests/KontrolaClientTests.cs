@@ -97,37 +97,6 @@ public class KontrolaClientTests
     static object Vrednost(string protokol, string aop) =>
         Db.Query("SELECT kol_1 FROM gd_izvjestaj WHERE protokol=@p0 AND aop_id_aop=@p1", protokol, aop).Rows.Cast<DataRow>().Select(r => r[0]).SingleOrDefault();
 
-    /// <summary>
-    /// Answers the modal windows the action opens, in order, and returns their texts. A message box
-    /// gets a DialogResult name; any other window is handed to the next Action&lt;Form&gt;.
-    /// </summary>
-    static List<string> Dijalozi(Action radnja, params object[] odgovori)
-    {
-        var tekstovi = new List<string>();
-        var red = new Queue<object>(odgovori);
-        var tajmer = new Timer { Interval = 100 };
-        tajmer.Tick += (s, e) =>
-        {
-            Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && x.Tag as string != "odgovoreno");
-            if (d == null) return;
-            d.Tag = "odgovoreno";
-            // an unexpected window is closed and fails the test below instead of hanging it
-            object odgovor = red.Count > 0 ? red.Dequeue() : "Cancel";
-            FieldInfo poruka = d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            tekstovi.Add(poruka != null ? (string)poruka.GetValue(d) : d.Text);
-            if (odgovor is string ime)
-                d.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), ime);
-            else
-                d.BeginInvoke((Action<Form>)odgovor, d);
-        };
-        tajmer.Start();
-        try { radnja(); }
-        finally { tajmer.Dispose(); }
-        Assert.Empty(red);
-        Assert.Equal(odgovori.Length, tekstovi.Count);
-        return tekstovi;
-    }
-
     /// <summary>Picks the row with the code in a code-list picker, as a double click does.</summary>
     static Action<Form> Izaberi(string sifra) => d =>
     {
@@ -162,7 +131,7 @@ public class KontrolaClientTests
     {
         Db.Exec("DELETE FROM korisnici WHERE ID=9419");
         string poruka = null;
-        Dijalozi(() => Application.Run(new FrmKontrola(9419)), (Action<Form>)(d =>
+        Ui.Dijalozi(() => Application.Run(new FrmKontrola(9419)), (Action<Form>)(d =>
         {
             poruka = d.Controls.OfType<Label>().Single().Text;
             d.Close();
@@ -193,7 +162,7 @@ public class KontrolaClientTests
         var godina = Ui.Ctl<TextBox>(f, "txtGodina");
         godina.Text = "23";
         var provera = new CancelEventArgs();
-        Assert.Equal(new[] { "Neispravan unos godine (4 cifre)" }, Dijalozi(() => Handler(f, "txtGodina_Validating", godina, provera), "OK"));
+        Assert.Equal(new[] { "Neispravan unos godine (4 cifre)" }, Ui.Dijalozi(() => Handler(f, "txtGodina_Validating", godina, provera), "OK"));
         Assert.True(provera.Cancel);
         Assert.Equal("", godina.Text);
         f.Dispose();
@@ -204,9 +173,9 @@ public class KontrolaClientTests
     {
         var f = Forma(Kontrolor);
 
-        Dijalozi(() => Klik(f, "btnSifrarnikVrstaPosla"), Izaberi("941"));
-        Dijalozi(() => Klik(f, "btnSifrarnikDelatnosti"), Izaberi("62010"));
-        Dijalozi(() => Klik(f, "btnSifrarnikOpstina"), Izaberi("023"));
+        Ui.Dijalozi(() => Klik(f, "btnSifrarnikVrstaPosla"), Izaberi("941"));
+        Ui.Dijalozi(() => Klik(f, "btnSifrarnikDelatnosti"), Izaberi("62010"));
+        Ui.Dijalozi(() => Klik(f, "btnSifrarnikOpstina"), Izaberi("023"));
 
         Assert.Equal("941", Ui.Ctl<TextBox>(f, "txtSifraVrstePosla").Text);
         Assert.Equal("62010", Ui.Ctl<TextBox>(f, "txtSifraDelatnosti").Text);
@@ -240,7 +209,7 @@ public class KontrolaClientTests
         var f = Forma(Kontrolor);
         Odaberi(f, "49415000001");
 
-        var poruke = Dijalozi(() => Klik(f, "tsBtnKontrolaObveznik"), "Yes", "Yes");
+        var poruke = Ui.Dijalozi(() => Klik(f, "tsBtnKontrolaObveznik"), "Yes", "Yes");
         Assert.StartsWith("Kontrola popunjenosti je neispravna!", poruke[0]);
         Assert.StartsWith("Logička kontrola je neispravna!", poruke[1]);
         Assert.Contains("IZVEŠTAJ NE ZADOVOLJAVA RAČUNSKU KONTROLU", Rezultat(f));
@@ -256,7 +225,7 @@ public class KontrolaClientTests
             Assert.Contains(naslov, Rezultat(f));
             Assert.Equal(1, new[] { "*KONTROLA POPUNJENOSTI*", "*RAČUNSKA KONTROLA*", "*LOGIČKA KONTROLA*" }.Count(n => Rezultat(f).Contains(n)));
         }
-        Dijalozi(() => Klik(f, "btnIzlazIspravka"));
+        Ui.Dijalozi(() => Klik(f, "btnIzlazIspravka"));
         f.Dispose();
     }
 
@@ -273,7 +242,7 @@ public class KontrolaClientTests
 
         Upisi(f, "002", "60");
         List<string> izmene = null;
-        Dijalozi(() => Klik(f, "tsBtnPregledIzmena"), (Action<Form>)(d =>
+        Ui.Dijalozi(() => Klik(f, "tsBtnPregledIzmena"), (Action<Form>)(d =>
         {
             izmene = d.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells["kol_1"].Value).ToList();
             d.Close();
@@ -286,7 +255,7 @@ public class KontrolaClientTests
         dgv.CurrentCell = Red(f, "002").Cells["aop_id_aop"];
         dgv.BeginEdit(true);
         dgv.EditingControl.Text = "02";
-        Assert.Equal(new[] { "AOP nije unesen u ispravnom formatu (3 cifre):\n02" }, Dijalozi(() => dgv.CurrentCell = Red(f, "003").Cells["kol_1"], "OK"));
+        Assert.Equal(new[] { "AOP nije unesen u ispravnom formatu (3 cifre):\n02" }, Ui.Dijalozi(() => dgv.CurrentCell = Red(f, "003").Cells["kol_1"], "OK"));
         Assert.Same(Red(f, "002").Cells["aop_id_aop"], dgv.CurrentCell);
         Assert.True(dgv.IsCurrentCellInEditMode);
         dgv.CancelEdit();
@@ -316,12 +285,12 @@ public class KontrolaClientTests
         Odaberi(f, "49416000002");
         Klik(f, "btnPregled");
         Assert.Equal("...Nastavak unosa", Ui.Ctl<Button>(f, "btnIspravka").Text);
-        Assert.StartsWith("UPOZORENJE!", Dijalozi(() => Klik(f, "btnIspravka"), "Yes").Single());
+        Assert.StartsWith("UPOZORENJE!", Ui.Dijalozi(() => Klik(f, "btnIspravka"), "Yes").Single());
         Assert.Equal(1, Preduzece("49416000002")["status_unosa"]);
 
         FinansijskiIzvestaji.Logika.ModelADO.Velicina.db_Velicina = null;   // the size dialog opened first in a session
         int velicine = 0;
-        Assert.Equal(new[] { "Korekcija veličine subjekta" }, Dijalozi(() => Klik(f, "button1"), (Action<Form>)(d =>
+        Assert.Equal(new[] { "Korekcija veličine subjekta" }, Ui.Dijalozi(() => Klik(f, "button1"), (Action<Form>)(d =>
         {
             velicine = d.Controls.OfType<ComboBox>().Single().Items.Count;
             d.Close();
@@ -329,7 +298,7 @@ public class KontrolaClientTests
         Assert.True(velicine > 0);
 
         Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
-        var poruke = Dijalozi(() => Klik(f, "btnIspravka"), "OK");
+        var poruke = Ui.Dijalozi(() => Klik(f, "btnIspravka"), "OK");
         Assert.Contains("Izveštaj zadovoljava kontrolu.", poruke.Single());
         DataRow p = Preduzece("49416000002");
         Assert.Equal(0, p["status_unosa"]);
@@ -349,7 +318,7 @@ public class KontrolaClientTests
 
         List<string> aopi = null;
         string sifra = null;
-        Dijalozi(() => Klik(f, "tsBtnAopi"), (Action<Form>)(d =>
+        Ui.Dijalozi(() => Klik(f, "tsBtnAopi"), (Action<Form>)(d =>
         {
             Ui.Ctl<Button>(d, "btnPrikazi").PerformClick();   // as opened
             aopi = Ui.Ctl<DataGridView>(d, "dgvPregledAopa").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id_aop"].Value.ToString()).ToList();
@@ -374,7 +343,7 @@ public class KontrolaClientTests
         Klik(f, "btnIspravka");
         Upisi(f, "002", "70");
 
-        Assert.Contains("NISTE SAČUVALI IZMENE", Dijalozi(f.Close, "Yes").Single());
+        Assert.Contains("NISTE SAČUVALI IZMENE", Ui.Dijalozi(f.Close, "Yes").Single());
         Assert.Equal(70.0, Vrednost("49418000001", "002"));
         Assert.Equal(DBNull.Value, Preduzece("49418000001")["zakljucao"]);
         Assert.True(f.IsDisposed);
@@ -392,11 +361,11 @@ public class KontrolaClientTests
         var drugi = Forma(DrugiKontrolor);
         Odaberi(drugi, "49419000001");
         Klik(drugi, "btnPregled");
-        Assert.StartsWith(" Ispravku nad ovim izveštajem trenutno vrši KONTROLOR PRVI", Dijalozi(() => Klik(drugi, "btnIspravka"), "OK").Single());
+        Assert.StartsWith(" Ispravku nad ovim izveštajem trenutno vrši KONTROLOR PRVI", Ui.Dijalozi(() => Klik(drugi, "btnIspravka"), "OK").Single());
         Assert.False(Ui.Ctl<bool>(drugi, "ispravka_u_toku"));
         Assert.Equal(Kontrolor, Preduzece("49419000001")["zakljucao"]);
 
-        Dijalozi(() => Klik(prvi, "btnIzlazIspravka"));
+        Ui.Dijalozi(() => Klik(prvi, "btnIzlazIspravka"));
         prvi.Dispose();
         drugi.Dispose();
     }
@@ -410,7 +379,7 @@ public class KontrolaClientTests
         Klik(f, "btnPregled");
         Klik(f, "btnIspravka");
 
-        var poruke = Dijalozi(() => Klik(f, "btnIspravka"), "No", "Yes", "OK");
+        var poruke = Ui.Dijalozi(() => Klik(f, "btnIspravka"), "No", "Yes", "OK");
         Assert.StartsWith("Kontrola popunjenosti je neispravna!", poruke[0]);
         Assert.Contains("Izveštaj nije zadovoljio kontrolu.".ToUpper(), poruke[1]);
         DataRow p = Preduzece("49419000002");

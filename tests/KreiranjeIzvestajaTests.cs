@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -71,47 +70,20 @@ public class KreiranjeIzvestajaTests
         Upisi(f, "201", "kol_1", "300000"); Upisi(f, "202", "kol_1", "10000"); Upisi(f, "204", "kol_1", "4");
     }
 
-    /// <summary>
-    /// Answers the modal dialogs the action opens, in order (MessageBox: a DialogResult name;
-    /// Save As: "fajl:" + path; size dialog: "velicina:" + item index), and returns their texts.
-    /// </summary>
-    static List<string> Dijalozi(Action radnja, params string[] odgovori)
+    /// <summary>Answers Mono's Save As: its form's owner holds the file-name box and the Save button.</summary>
+    static Action<Form> Sacuvaj(string fajl) => d =>
     {
-        var tekstovi = new List<string>();
-        var red = new Queue<string>(odgovori);
-        var tajmer = new Timer { Interval = 100 };
-        tajmer.Tick += (s, e) =>
-        {
-            Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-            if (d == null || d.Tag as string == "odgovoreno") return;
-            d.Tag = "odgovoreno";
-            string odgovor = red.Dequeue();
-            if (odgovor.StartsWith("fajl:"))
-            {
-                // Mono's SaveFileDialog: its form's owner holds the file-name box and the Save button
-                object dijalog = PoljeBaze(d, "owner");
-                tekstovi.Add(d.Text);
-                ((ComboBox)PoljeBaze(dijalog, "fileNameComboBox")).Text = odgovor.Substring(5);
-                ((Button)PoljeBaze(dijalog, "openSaveButton")).PerformClick();
-            }
-            else if (odgovor.StartsWith("velicina:"))
-            {
-                tekstovi.Add(d.Text);
-                d.Controls.OfType<ComboBox>().Single().SelectedIndex = int.Parse(odgovor.Substring(9));
-                d.Controls.OfType<Button>().Single(b => b.Text == "Sačuvaj").PerformClick();
-            }
-            else
-            {
-                tekstovi.Add((PoljeBaze(d, "msgbox_text") ?? d.Text).ToString());
-                d.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), odgovor);
-            }
-        };
-        tajmer.Start();
-        try { radnja(); }
-        finally { tajmer.Dispose(); }
-        Assert.Empty(red);
-        return tekstovi;
-    }
+        object dijalog = PoljeBaze(d, "owner");
+        ((ComboBox)PoljeBaze(dijalog, "fileNameComboBox")).Text = fajl;
+        ((Button)PoljeBaze(dijalog, "openSaveButton")).PerformClick();
+    };
+
+    /// <summary>Picks the size with the item index in the size dialog and saves it.</summary>
+    static Action<Form> Velicina(int indeks) => d =>
+    {
+        d.Controls.OfType<ComboBox>().Single().SelectedIndex = indeks;
+        d.Controls.OfType<Button>().Single(b => b.Text == "Sačuvaj").PerformClick();
+    };
 
     static object PoljeBaze(object o, string ime)
     {
@@ -148,7 +120,7 @@ public class KreiranjeIzvestajaTests
         frmKreiranjeIzvestaja f = null;
         DialogResult rezultat = DialogResult.None;
 
-        var poruke = Dijalozi(() => { f = new frmKreiranjeIzvestaja("T5-ODB"); rezultat = f.ShowDialog(); }, "OK");
+        var poruke = Ui.Dijalozi(() => { f = new frmKreiranjeIzvestaja("T5-ODB"); rezultat = f.ShowDialog(); }, "OK");
 
         Assert.Contains("je već kreiran", poruke.Single());
         Assert.False(Kontroler(f).dozvoljenUnos);
@@ -174,11 +146,11 @@ public class KreiranjeIzvestajaTests
         Obveznik("T5-UNOS");
         var f = Forma("T5-UNOS");
 
-        var poruke = Dijalozi(() => Upisi(f, "001", "kol_1", "-5"), "OK");
+        var poruke = Ui.Dijalozi(() => Upisi(f, "001", "kol_1", "-5"), "OK");
         Assert.Contains("Dozvoljen je samo unos pozitivnih vrednosti", poruke.Single());
         Ui.Ctl<DataGridView>(f, "dgvIzvestaj").CancelEdit();
         Assert.Equal(DBNull.Value, Red(f, "001")["kol_1"]);
-        poruke = Dijalozi(() => Upisi(f, "001", "kol_1", "abc"), "OK");
+        poruke = Ui.Dijalozi(() => Upisi(f, "001", "kol_1", "abc"), "OK");
         Assert.StartsWith("UNESITE BROJ!", poruke.Single());
         Ui.Ctl<DataGridView>(f, "dgvIzvestaj").CancelEdit();
 
@@ -256,7 +228,7 @@ public class KreiranjeIzvestajaTests
         {
             UpisiIzvestaj(f);
             Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
-            Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf);
+            Ui.Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), Sacuvaj(pdf));
             if (f.DialogResult == DialogResult.None) f.Close();   // not closed by the job: the asserts below fail
         };
 
@@ -282,7 +254,7 @@ public class KreiranjeIzvestajaTests
         UpisiIzvestaj(f);
         Red(f, "203")["kol_1"] = 999.0;                    // 201 + 202 = 310000
 
-        var poruke = Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "fajl:" + pdf, "OK");
+        var poruke = Ui.Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), Sacuvaj(pdf), "OK");
 
         Assert.Contains("Izveštaj ne zadovoljava propisana pravila kontrole", poruke[1]);
         Assert.Contains("Neispravan AOP:203", Ui.Ctl<TextBox>(f, "txtRezultatKontrole").Text);
@@ -300,10 +272,10 @@ public class KreiranjeIzvestajaTests
         var f = Forma("T5-VEL");
         UpisiIzvestaj(f);
 
-        var poruke = Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "OK");
+        var poruke = Ui.Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "OK");
         Assert.Contains("Unesena veličina: MALO\nIzračunata veličina: MIKRO", poruke.Single());
 
-        Dijalozi(() => Klik(f, "button1"), "velicina:3");
+        Ui.Dijalozi(() => Klik(f, "button1"), Velicina(3));
 
         Assert.Equal(3, Kontroler(f).finansijskiIzvestaj.obveznik.velicina);
         Assert.Equal(3, Db.Query("SELECT velicina FROM preduzece WHERE protokol='T5-VEL'").Rows[0][0]);

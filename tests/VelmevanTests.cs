@@ -418,6 +418,37 @@ static class Ui
         }
     }
 
+    /// <summary>
+    /// Answers the modal windows the action opens, in order, and returns their texts. A message box
+    /// gets a DialogResult name; any other window is handed to the next Action&lt;Form&gt;.
+    /// </summary>
+    public static List<string> Dijalozi(Action radnja, params object[] odgovori)
+    {
+        var tekstovi = new List<string>();
+        var red = new Queue<object>(odgovori);
+        var tajmer = new System.Windows.Forms.Timer { Interval = 100 };
+        tajmer.Tick += (s, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && x.Tag as string != "odgovoreno");
+            if (d == null) return;
+            d.Tag = "odgovoreno";
+            // an unexpected window is closed and fails the test below instead of hanging it
+            object odgovor = red.Count > 0 ? red.Dequeue() : "Cancel";
+            FieldInfo poruka = d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            tekstovi.Add(poruka != null ? (string)poruka.GetValue(d) : d.Text);
+            if (odgovor is string ime)
+                d.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), ime);
+            else
+                d.BeginInvoke((Action<Form>)odgovor, d);
+        };
+        tajmer.Start();
+        try { radnja(); }
+        finally { tajmer.Dispose(); }
+        Assert.Empty(red);
+        Assert.Equal(odgovori.Length, tekstovi.Count);
+        return tekstovi;
+    }
+
     public static T Ctl<T>(object forma, string ime)
     {
         return (T)forma.GetType().GetField(ime, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
