@@ -280,6 +280,8 @@ public class VelmevanTests
                     }
                 };
                 Ui.Ctl<Button>(f, "btnNastavi").PerformClick();
+                Ui.Ctl<TextBox>(f, "txt_jib").Text = "4400046101011";
+                Assert.Equal("Preduzece 4400046101011", Ui.Ctl<TextBox>(f, "txt_nazivPreduzeca").Text);
                 f.Close();
             });
         }

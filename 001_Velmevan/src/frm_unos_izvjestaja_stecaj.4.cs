@@ -916,6 +916,7 @@ namespace Velmevan
 
             frmSpisak.Ovlastenje = Ovlastenje;
             DialogResult res = frmSpisak.ShowDialog();
+            con.Close();
         }
 
       
