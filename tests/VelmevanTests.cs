@@ -121,6 +121,24 @@ public class VelmevanTests
     }
 
     [Fact]
+    public void Jib_DvoklikPrazanClipboard_NePrekida_KopiraniJibSeLijepi()
+    {
+        Ui.Run(() =>
+        {
+            var f = Prijava();
+            var jib = Ui.Ctl<TextBox>(f, "txt_jib");
+            var dvoklik = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Clipboard.Clear();
+            dvoklik.Invoke(jib, new object[] { EventArgs.Empty });
+            Assert.Equal("", jib.Text);
+            Clipboard.SetText("4400046101011");
+            dvoklik.Invoke(jib, new object[] { EventArgs.Empty });
+            Assert.Equal("Preduzece 4400046101011", Ui.Ctl<TextBox>(f, "txt_nazivPreduzeca").Text);
+            f.Close();
+        });
+    }
+
+    [Fact]
     public void SifraDjelatnosti_IzTabele2011_OmogucavaVrstuPosla()
     {
         Ui.Run(() =>

@@ -432,7 +432,7 @@ namespace Velmevan
 
             // Double-clicking pastes the clipboard text into the JIB field, which goes through
             // TextChanged and the lookup, not through KeyPress digit filtering.
-            if (iData.GetDataPresent(DataFormats.Text))
+            if (iData != null && iData.GetDataPresent(DataFormats.Text))
                 txt_jib.Text = ((string)iData.GetData(DataFormats.Text));
         }
 
@@ -440,7 +440,7 @@ namespace Velmevan
         {
             IDataObject iData = Clipboard.GetDataObject();
 
-            if (iData.GetDataPresent(DataFormats.Text))
+            if (iData != null && iData.GetDataPresent(DataFormats.Text))
                 txt_sifraDjelatnosti.Text = ((string)iData.GetData(DataFormats.Text));
         }
 
