@@ -29,6 +29,10 @@ namespace Velmevan.Classes
 
         public void MoveToNextCell()
         {
+            if (CurrentCell == null)
+            {
+                return;
+            }
             int columnIndex = CurrentCell.ColumnIndex;
             int rowIndex = CurrentCell.RowIndex;
 
