@@ -177,6 +177,8 @@ namespace Velmevan.Classes
                 if (rdr.Read())
                 {
                     rezultat = true;
+                    rdr.Close();
+                    con.Close();
                     return rezultat;
                 }
                 else
