@@ -87,12 +87,20 @@ namespace Velmevan.Classes
             cmd.ExecuteNonQuery();
             MySqlDataReader dr = cmd.ExecuteReader();
 
-            while (dr.Read())
+            try
             {
+                while (dr.Read())
+                {
 
-                Opstina = dr["opstina"].ToString();
+                    Opstina = dr["opstina"].ToString();
 
 
+                }
+            }
+            finally
+            {
+                dr.Close();
+                con.Close();
             }
         }
         public bool ispisiOpstinu()
@@ -100,9 +108,8 @@ namespace Velmevan.Classes
 
             // Opstina is a comma-separated list of codes, and "000" grants every municipality.
             string[] tokens = Opstina.Split(',');
-            // Uses a substring test: the check passes when any token appears anywhere inside
-            // OpstinaUnesena, not only when it matches exactly.
-            if(Opstina == "000" || tokens.Any(s => OpstinaUnesena.Contains(s)))
+            // The check passes only when a token matches OpstinaUnesena exactly.
+            if(Opstina == "000" || tokens.Any(s => s == OpstinaUnesena))
             {
                 return true;
             }
