@@ -151,6 +151,13 @@ public class VelmevanTests
             Assert.True(rb.Enabled);
             Assert.Equal("Izgradnja stambenih i nestambenih zgrada",
                 Ui.Ctl<ErrorProvider>(f, "errorProvider1").GetError(Ui.Ctl<TextBox>(f, "txt_sifraDjelatnosti")));
+
+            // A five-character code missing from the 2010 table keeps its error and colour.
+            var sifra = Ui.Ctl<TextBox>(f, "txt_sifraDjelatnosti");
+            sifra.Text = "99999";
+            Ui.Pump(() => Ui.Ctl<ErrorProvider>(f, "errorProvider1").GetError(sifra).Contains("2010"));
+            Assert.Equal("Ne postoji u tabeli djelatnosti iz 2010 godine!", Ui.Ctl<ErrorProvider>(f, "errorProvider1").GetError(sifra));
+            Assert.Equal(System.Drawing.Color.Khaki, sifra.BackColor);
             f.Close();
         });
     }

@@ -42,12 +42,12 @@ namespace Velmevan
                 SjedisteErrorProvider.SetError(txt_sjediste, "");
             }
 
-            // A code shorter than four characters returns false before the MB and JIB checks run.
+            // A code shorter than four characters returns true before the MB and JIB checks run.
             // The error provider still shows the length message.
             if (txt_sifraDjelatnosti.TextLength < 4)
             { 
                 errorProvider1.SetError(txt_sifraDjelatnosti, "Minimalno 4 karaktera");
-                return false;
+                return true;
             }
 
             if (!val.provjeriMB(txt_maticni.Text.ToString()))
@@ -125,7 +125,7 @@ namespace Velmevan
             if (txt_sifraDjelatnosti.TextLength < 4)
             {
                 errorProvider1.SetError(txt_sifraDjelatnosti, "Minimalno 4 karaktera");
-                return false;
+                return true;
             }
 
             if (!val.provjeriJib(txt_jib.Text.ToString()))
@@ -335,6 +335,8 @@ namespace Velmevan
                             // event handler returns first. The Tick handler then disables the
                             // timer.
                             timer1.Enabled = true;
+                            timer1.Tick -= new System.EventHandler(ProvjeriNovuSifru);
+                            timer1.Tick -= new System.EventHandler(ProvjeriStaruSifru);
                             timer1.Tick += new System.EventHandler(ProvjeriNovuSifru);
                         }
                     }
@@ -351,6 +353,8 @@ namespace Velmevan
                         else
                         {
                             timer1.Enabled = true;
+                            timer1.Tick -= new System.EventHandler(ProvjeriNovuSifru);
+                            timer1.Tick -= new System.EventHandler(ProvjeriStaruSifru);
                             timer1.Tick += new System.EventHandler(ProvjeriStaruSifru);
                         }
 
@@ -409,6 +413,8 @@ namespace Velmevan
                     else
                     {
                         timer1.Enabled = true;
+                        timer1.Tick -= new System.EventHandler(ProvjeriNovuSifru);
+                        timer1.Tick -= new System.EventHandler(ProvjeriStaruSifru);
                         timer1.Tick += new System.EventHandler(ProvjeriNovuSifru);
                     }
                 }
@@ -425,6 +431,8 @@ namespace Velmevan
                     else
                     {
                         timer1.Enabled = true;
+                        timer1.Tick -= new System.EventHandler(ProvjeriNovuSifru);
+                        timer1.Tick -= new System.EventHandler(ProvjeriStaruSifru);
                         timer1.Tick += new System.EventHandler(ProvjeriStaruSifru);
                     }
 
@@ -579,18 +587,12 @@ namespace Velmevan
         public void ProvjeriStaruSifru(Object source, EventArgs e)
         {
             txt_sifraDjelatnosti.BackColor = Color.White;
-            // Whether the lookup succeeds or fails, the handler still enables the business-type
-            // choices and shows nazivDjelatnosti. On failure that is the name kept from an earlier
-            // lookup.
+            // Only a successful lookup enables the business-type choices and shows
+            // nazivDjelatnosti. On failure the field keeps the error and the Khaki color.
             if (!ProvjeriStaruSifruD())
             {
                 errorProvider1.SetError(txt_sifraDjelatnosti, "Ne postoji u tabeli djelatnosti iz 2010 godine!");
                 txt_sifraDjelatnosti.BackColor = Color.Khaki;
-
-                txt_sifraDjelatnosti.BackColor = Color.White;
-                omoguciVrstaPosla();
-                       errorProvider1.SetError(txt_sifraDjelatnosti, nazivDjelatnosti );
-                       txt_sifraDjelatnosti.BackColor = Color.White;
                        timer1.Enabled = false;
 
             }
@@ -782,7 +784,7 @@ namespace Velmevan
 
         private void definisiPeriod()
         {
-            if (month <= 6 && month >= 10)
+            if (month <= 6 || month >= 10)
             {
                 PeriodPretraga = "Godisnji";
             }
