@@ -127,6 +127,8 @@ namespace Velmevan
                      + "023  - Čajniče," + "025 - Čelinac," + "027 - Derventa," + "028 - Doboj," + "031 - Foča,033 - Gacko,034 - Pelagićevo," + "036 - Ustiprača," + "038 - Petrovo," + "041 - Han Pijesak," + "043 - Jezero," + "045 - Osmaci," + "046 - Kalinovik,050 - Ključ-Ribnik,053 - Kotor Varoš," + "055 - Kupres,056 - Laktaši,059 - Lopare," + "061 - Ljubinje," + "064 - Modriča," + "066 - Vukosavlje," + "067 - Mrkonjić Grad," + "069 - Nevesinje," + "072 - Donji Žabar," + "074 - Prijedor," + "075 - Prnjavor," + "078 - Rogatica," + "080 - Rudo," + "081 - Oštra Luka," + "085 - Kasindo," + "088 - Lukavica," + "089 - Pale," + "090 - Istočni Stari Grad," + "091 - Trnovo," + "093 - Kneževo," + "094 - Sokolac," + "095 - Srbac," + "097 - Srebrenica," + "099 - Berkovići," + "100 - Šekovići," + "102 - Šipovo," + "103 - Teslić," + "105 - Istočni Drvar," + "107 - Trebinje," + "109 - Ugljevik," + "113 - Višegrad," + "116 - Vlasenica," + "119 - Zvornik," + "135 - Bosanska Kostajnica";
                     }
                 }
+                reader.Close();
+                con.Close();
             }
             catch (Exception ex)
             {
@@ -135,6 +137,7 @@ namespace Velmevan
                 string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
                 MessageBox.Show("Nije moguće spojiti se na bazu i pokupiti opštine!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
+                con.Close();
             }
 
         }
@@ -380,22 +383,23 @@ namespace Velmevan
             else
             {
                 string deleteStr = "DELETE FROM gd_izvjestaj WHERE protokol = @protokol";
-                // This branch uses the form's shared connection and does not open it, so it relies
-                // on that connection already being open.
-                MySqlCommand delete = new MySqlCommand(deleteStr, this.con);
+                // This branch uses the local connection and opens it itself.
+                MySqlCommand delete = new MySqlCommand(deleteStr, con);
                 //upiti rade preko parametrizacije
                 delete.Parameters.AddWithValue("@protokol", PROTOKOL);
 
                 try
                 {
+                    con.Open();
                     delete.ExecuteNonQuery();
+                    con.Close();
                 }
                 catch (Exception ex)
                 {
                     string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
 
                     MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele godišnjih!" + ex);
-                    this.con.Close();
+                    con.Close();
                 }
             }
         }
