@@ -31,12 +31,12 @@ namespace GeneralErrorHandler
         }
         public static void AddException(string method, Exception exception)
         {
-            // Source and StackTrace are null on an exception that was never thrown, so ToString on
-            // them throws here.
+            // Source and StackTrace are null on an exception that was never thrown, so they are
+            // concatenated directly and appear as empty text.
             exceptionDescription += "\nMetoda: " + method + " - " + exception.GetType().ToString() +
                                         "\n Exception message:" + exception.Message.ToString() +
-                                        "\n Exception source:" + exception.Source.ToString() +
-                                        "\n Exception StackTrace:" + exception.StackTrace.ToString() +
+                                        "\n Exception source:" + exception.Source +
+                                        "\n Exception StackTrace:" + exception.StackTrace +
                                         "\n Exception BaseException:" + exception.GetBaseException().ToString() +
                                         "\n\n";
         }
