@@ -1307,9 +1307,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
         {
             if (dgvIzvestaj.Rows[red].IsNewRow)
                 return;
-            Graphics g = dgvIzvestaj.CreateGraphics();
-
-            Pen p = new Pen(SystemColors.ActiveCaption);
+            using (Graphics g = dgvIzvestaj.CreateGraphics())
+            using (Pen p = new Pen(SystemColors.ActiveCaption))
+            {
             p.Width = 3.0F;
 
             //modifikuj visine redova da se moze ubaciti pravougaonik u kojem pise naziv finansijskog izvestaja
@@ -1333,7 +1333,8 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
                 Rectangle newRect = new Rectangle(rect.X, rect.Y,
                         rect.Width, 30);
 
-                g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.SystemColors.InactiveCaption), newRect);
+                using (System.Drawing.SolidBrush pozadina = new System.Drawing.SolidBrush(System.Drawing.SystemColors.InactiveCaption))
+                g.FillRectangle(pozadina, newRect);
 
 
                 //iscrtavanje pravougaonika oko naziva izvestaja
@@ -1341,8 +1342,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
 
                 //pozicija teksta naziva izvestaja
 
-                Font drawFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-                g.DrawString(naziviIzvestaja.ToUpper(), drawFont, new System.Drawing.SolidBrush(Color.Black),
+                using (Font drawFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))))
+                using (System.Drawing.SolidBrush tekst = new System.Drawing.SolidBrush(Color.Black))
+                g.DrawString(naziviIzvestaja.ToUpper(), drawFont, tekst,
                 newRect.X + newRect.Width / 3, newRect.Y + newRect.Height / 3);
             }
             else
@@ -1364,18 +1366,21 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
                         Rectangle newRect = new Rectangle(rect.X, rect.Y,
                                 rect.Width, 30);
 
-                        g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.SystemColors.InactiveCaption), newRect);
+                        using (System.Drawing.SolidBrush pozadina = new System.Drawing.SolidBrush(System.Drawing.SystemColors.InactiveCaption))
+                        g.FillRectangle(pozadina, newRect);
 
 
                         //iscrtavanje pravougaonika oko naziva izvestaja
                         g.DrawRectangle(p, newRect);
 
                         //pozicija teksta naziva izvestaja
-                        Font drawFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-                        g.DrawString(naziviIzvestaja.ToUpper(), drawFont, new System.Drawing.SolidBrush(Color.Black),
+                        using (Font drawFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))))
+                        using (System.Drawing.SolidBrush tekst = new System.Drawing.SolidBrush(Color.Black))
+                        g.DrawString(naziviIzvestaja.ToUpper(), drawFont, tekst,
                         newRect.X + newRect.Width / 3, newRect.Y + newRect.Height / 3);
                     }
                 }
+            }
             }
            
         }
