@@ -866,7 +866,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win.Controllers
                     if (dt.Length == 1)
                     {
                         if (dt[0][colIndx] == DBNull.Value) operacijeUBrojkama[i] = "0";
-                        else operacijeUBrojkama[i] = dt[0][colIndx].ToString();
+                        else operacijeUBrojkama[i] = Convert.ToString(dt[0][colIndx], System.Globalization.CultureInfo.InvariantCulture);
                     }
                     else operacijeUBrojkama[i] = "0";
                 }
