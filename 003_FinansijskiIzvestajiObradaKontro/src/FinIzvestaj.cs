@@ -422,11 +422,15 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         public void ZakljucajCelijeKojeNePripadajuIzvestaju(DataGridView dgvIzvestaj)
         {
             //pocetni uslovi za petlju
+            if (dgvIzvestaj.Rows.Count == 0 || dgvIzvestaj.Rows[0].IsNewRow)
+                return;
             int id_izvestaja_Prethodni_Red = (int)dgvIzvestaj.Rows[0].Cells["id_izvjestaja"].Value;
             String[] kolone_Prethodnog_Izvestaja = VrsteIzvestaja.VratiNaziveKolonaIzvestaja(id_izvestaja_Prethodni_Red);
 
             for (int brRedaIzvestaja = 0; brRedaIzvestaja < dgvIzvestaj.Rows.Count; brRedaIzvestaja++)
             {
+                if (dgvIzvestaj.Rows[brRedaIzvestaja].IsNewRow)
+                    continue;
                 // The column names are looked up again only when the report id changes between
                 // neighbouring rows. Rows are expected to be sorted by report id (see
                 // Reset_Sort_dbIzvestaj), so each report causes one lookup rather than one per
