@@ -45,9 +45,10 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             int signal = 0;
            
                 // The mirovanje flag is compared case-sensitively here, so only "DA" and "NE"
-                // exactly take these early exits. Any other value, including lowercase, falls
-                // through to the full checks even when the table is empty.
-                if (mirovanje.CompareTo("DA") == 0 && izvestaj.Rows.Count == 0)
+                // exactly (or an unset flag, treated as "NE") take these early exits. Any other
+                // value, including lowercase, falls through to the full checks even when the
+                // table is empty.
+                if (string.Equals(mirovanje, "DA") && izvestaj.Rows.Count == 0)
                 {
                     // A dormant report with no AOP rows passes without any check running, so
                     // zadovoljenaKontrola is set to true and the method returns before any
@@ -57,7 +58,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                     zadovoljenaKontrola = true;
                     return signal;
                 }
-                else if (mirovanje.CompareTo("DA") == 0 && izvestaj.Rows.Count > 0)
+                else if (string.Equals(mirovanje, "DA") && izvestaj.Rows.Count > 0)
                 {
                     // A dormant report must not carry AOP values. Any row at all fails it before
                     // the real checks start.
@@ -66,7 +67,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                     zadovoljenaKontrola = false;
                     return signal;
                 }
-                else if(mirovanje.CompareTo("NE") == 0 && izvestaj.Rows.Count == 0)
+                else if((mirovanje == null || mirovanje.CompareTo("NE") == 0) && izvestaj.Rows.Count == 0)
                 {
                     signal = (int)SignaliGreske.IzvestajNema_OznakuMirovanjaSaAop; 
                     rezultatKontrole = "   Tabela izveštaja je prazna. Ne postoji unos AOP-a za ovaj izveštaj. Izveštaj ne zadovoljava kontrolu.";
