@@ -36,10 +36,10 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
         public static void ObradiGresku(string mojaPoruka, Exception ex)
         {
             // ex.Source or ex.StackTrace can be null for an exception that was never thrown, and
-            // the ToString calls then throw a NullReferenceException.
+            // they are then shown as empty text.
             string poruka = ex.Message.ToString();
-            string izvor = ex.Source.ToString();
-            string stackTrace = ex.StackTrace.ToString();
+            string izvor = ex.Source ?? "";
+            string stackTrace = ex.StackTrace ?? "";
             string osnovna = ex.GetBaseException().ToString();
             string vreme = string.Format("{0:dd/MM/yyyy HH:mm:ss}", DateTime.Now);
             string korisnik = Environment.UserName.ToString();
