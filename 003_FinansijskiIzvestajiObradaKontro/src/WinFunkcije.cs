@@ -69,7 +69,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                 int i = 0;
                 while (i < operacija.Length)
                 {
-                    if (char.IsDigit(operacija[i]))
+                    if (char.IsDigit(operacija[i]) || operacija[i].CompareTo('.') == 0)
                     {
                         tmp = "";
                         // Dots count as part of a number, so "1.5+2" yields ["1.5", "+", "2"].
