@@ -318,6 +318,7 @@ public class KontrolaClientTests
 
         List<string> aopi = null;
         string sifra = null;
+        int redovi = -1;
         Ui.Dijalozi(() => Klik(f, "tsBtnAopi"), (Action<Form>)(d =>
         {
             Ui.Ctl<Button>(d, "btnPrikazi").PerformClick();   // as opened
@@ -326,10 +327,13 @@ public class KontrolaClientTests
             vp.Text = "";
             Ui.Ctl<Button>(d, "btnSifrarnikVP").PerformClick();
             sifra = vp.Text;
-            d.Close();
-        }), Izaberi("941"));
+            Ui.Ctl<ComboBox>(d, "cbxPeriod").SelectedIndex = -1;   // no period: told so, grid emptied
+            try { Ui.Ctl<Button>(d, "btnPrikazi").PerformClick(); } finally { d.Close(); }
+            redovi = Ui.Ctl<DataGridView>(d, "dgvPregledAopa").Rows.Count;
+        }), Izaberi("941"), "OK");
         Assert.Equal(new[] { "001", "002", "003", "201", "202", "203" }, aopi);
         Assert.Equal("941", sifra);
+        Assert.Equal(0, redovi);
         f.Dispose();
     }
 

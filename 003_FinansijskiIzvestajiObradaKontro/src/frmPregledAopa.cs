@@ -86,9 +86,12 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
 
                 catch (Exception e)
                 {
-                    // The error is recorded and not rethrown, so execution continues with whatever
-                    // dr_parametri already holds.
+                    // The error is recorded and not rethrown; the grid is cleared and the search ends.
                     GeneralErrorHandler.OperationErrorStack.AddException("PregledAopa.NapuniAope()", e);
+                    this.dgvPregledAopa.DataSource = null;
+                    this.bs_aopi.DataSource = null;
+                    MessageBox.Show("   Ne postoji tabela aop za ovu vrstu posla i period", "OBAVEŠTENJE", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    return;
                 }
 
                 string dataTabela = dr_parametri["tabelaRacunskeKontr"].ToString();
@@ -224,7 +227,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
 
         private void button1_Click(object sender, EventArgs e)
         {
-            NapuniAope(this.txtSifraVP.Text, this.cbxPeriod.SelectedItem.ToString(),txtGodina.Text);
+            NapuniAope(this.txtSifraVP.Text, Convert.ToString(this.cbxPeriod.SelectedItem),txtGodina.Text);
         }
 
         private void dgvPregledAopa_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
