@@ -118,14 +118,19 @@ namespace FinansijskiIzvestaji.Logika.Controllers
             try
             {
                 string str = Postavke.ConnectionString;
-                MySqlConnection connection1 = new MySqlConnection();
-                connection1.ConnectionString = str;
-                connection1.Open();
-                int num2 = 0;
-                int num3 = 0;
-                // Parameters keep protokol out of the SQL text; the UPDATE writes the same zeros
-                // set in memory just above.
-                new MySqlCommand("UPDATE preduzece set status_unosa = @status_unosa, status_kontrole = @status_kontrole WHERE protokol = @protokol", connection1) { Parameters = { new MySqlParameter("@status_unosa", num2), new MySqlParameter("@status_kontrole", num3), new MySqlParameter("@protokol", finansijskiIzvestaj.obveznik.protokol) } }.ExecuteNonQuery();
+                using (MySqlConnection connection1 = new MySqlConnection())
+                {
+                    connection1.ConnectionString = str;
+                    connection1.Open();
+                    int num2 = 0;
+                    int num3 = 0;
+                    // Parameters keep protokol out of the SQL text; the UPDATE writes the same zeros
+                    // set in memory just above.
+                    using (MySqlCommand command = new MySqlCommand("UPDATE preduzece set status_unosa = @status_unosa, status_kontrole = @status_kontrole WHERE protokol = @protokol", connection1) { Parameters = { new MySqlParameter("@status_unosa", num2), new MySqlParameter("@status_kontrole", num3), new MySqlParameter("@protokol", finansijskiIzvestaj.obveznik.protokol) } })
+                    {
+                        command.ExecuteNonQuery();
+                    }
+                }
                 num = 1;
             }
             catch (Exception exception)
