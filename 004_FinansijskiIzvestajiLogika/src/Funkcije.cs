@@ -162,7 +162,7 @@ namespace FinansijskiIzvestaji.Logika
 
                     // uvek pocinje brojem tj. cifrom
 
-                    if (Char.IsDigit(operacija[i]))
+                    if (Char.IsDigit(operacija[i]) || operacija[i].CompareTo('.') == 0)
                     {
                         t1 = "";
                         // The dot is part of the number, so decimals stay whole. Each index is
@@ -180,7 +180,7 @@ namespace FinansijskiIzvestaji.Logika
                             }
                         }
 
-                        // Input that starts with a non-digit skips this block, so its first
+                        // Input that starts with an operator skips this block, so its first
                         // element is an operator run. Empty input returns a one-element array
                         // holding null.
                         t[t.Length - 1] = t1;            // "formirani broj" smesta u niz
@@ -471,7 +471,7 @@ namespace FinansijskiIzvestaji.Logika
                 return false;
             }
 
-            if (!StringIsNumber(j))
+            if (!j.All(c => c >= '0' && c <= '9'))
             {
                 greskaValidacije = "Validacija JIB-a: JIB sadrži nedozvoljene karaktere, dozvoljene su samo cifre 0-9.";
                 Debug.WriteLine("Validacija JIB-a: JIB sadrzi nedozvoljene karaktere, dozvoljene su samo cifre 0-9.");
@@ -515,7 +515,7 @@ namespace FinansijskiIzvestaji.Logika
                 return false;
             }
 
-            if (!StringIsNumber(mb))
+            if (!mb.All(c => c >= '0' && c <= '9'))
             {
                 greskaValidacije = "Validacija MB-a: MB sadrži nedozvoljene karaktere, dozvoljene su samo cifre 0-9.";
                 Debug.WriteLine("Validacija MB-a: MB sadrzi nedozvoljene karaktere, dozvoljene su samo cifre 0-9.");
