@@ -565,7 +565,7 @@ namespace FinansijskiIzvestaji.Logika.Kontrole
                                     else if ((redovi.Length > 0) && (redovi[0][imenaKolonaIzvestaja[i]] == DBNull.Value))
                                         nizVrednostiIzraz2[ofZavAopi] = "0";
                                     else
-                                        nizVrednostiIzraz2[ofZavAopi] = redovi[0][imenaKolonaIzvestaja[i]].ToString();
+                                        nizVrednostiIzraz2[ofZavAopi] = redovi[0][imenaKolonaIzvestaja[i]] + "D";
                                 }
 
                                 for (int s = 0; s < zamenjenaOperacijaI2.Length; s++) zamenjenaOperacijaI2[s] = nizOperacijaI2[s];
