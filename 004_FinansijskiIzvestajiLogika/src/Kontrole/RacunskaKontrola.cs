@@ -80,12 +80,12 @@ namespace FinansijskiIzvestaji.Logika.Kontrole
             parametriVrstePosla.DefinisiTabeluKontrole("tabelaRacunskeKontr");
 
 
-            // A parse failure is recorded here, but construction continues. The final check at the
-            // end turns it into 413.
+            // A parse failure is recorded here and the remaining steps are skipped. The final check
+            // at the end turns it into 413.
             if (parametriVrstePosla.bool_uspesnoParsiranjeParametara == false) signal = 413;
 
 
-            if (parametriVrstePosla.bool_postojiKontrola == true)
+            if (parametriVrstePosla.bool_postojiKontrola == true && signal != 413)
             {
                 // InitDbParam returns 0 when the controller reports 0. In that case the steps
                 // below are skipped and signal stays 0.
@@ -493,10 +493,10 @@ namespace FinansijskiIzvestaji.Logika.Kontrole
                                     Debug.WriteLine("Aop sa dbnull value postavljen  na vrednost 0");
                                 }
 
-                                // The comparison is textual against double.ToString() in the
-                                // current culture. Example: an entered "100" equals a computed
-                                // 100.0, but "100.00" does not.
-                                if (unetiAop.CompareTo(izrOperacijaID.ToString()) != 0)
+                                // The comparison is numeric, in the current culture, with both
+                                // values converted to decimal. Example: an entered "100" and
+                                // "100.00" both equal a computed 100.0.
+                                if ((decimal)double.Parse(unetiAop) != (decimal)izrOperacijaID)
                                 {
                                     bool_ispravnostKontrole = false;
 
