@@ -53,10 +53,12 @@ namespace FinansijskiIzvestaji.Logika.ModelADO
 
        public static int  vratiIdGrupePoVrstiPosla(string sifraVrstePosla)
        {
-             // LIKE '%x%' matches substrings, so code "1" also matches a list holding "10" or
-             // "21". Any result other than exactly one group gives -1. Quotes are doubled so the
+             // LIKE '%x%' matches substrings, so the rows are then narrowed to lists holding the
+             // code itself. Any result other than exactly one group gives -1. Quotes are doubled so the
              // code cannot break the filter.
-             DataRow[] grupa = dtGrupeKontrole.Select("vrstePosla LIKE '%" + (sifraVrstePosla ?? "").Replace("'", "''") + "%'");
+             DataRow[] grupa = dtGrupeKontrole.Select("vrstePosla LIKE '%" + (sifraVrstePosla ?? "").Replace("'", "''") + "%'")
+                 .Where(r => r[dbColumnvrstePosla].ToString().Split(vrstePoslaSeparator).Any(p => p.Trim() == sifraVrstePosla))
+                 .ToArray();
 
              if (grupa.Length != 1) return -1;
              // The cast assumes the id column is Int32. Another numeric type throws
