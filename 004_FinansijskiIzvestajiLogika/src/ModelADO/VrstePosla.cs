@@ -127,8 +127,8 @@ namespace FinansijskiIzvestaji.Logika.ModelADO
                     return 0x191;
                 }
             }
-            // The key fields are updated before the lookup, so after a failed lookup they describe
-            // a row that was not loaded.
+            // The key fields are updated before the lookup; a failed lookup clears the business
+            // type so the next call repeats the lookup.
             if (((vrsta_posla.CompareTo(this.sifra_vp) != 0) || (period.CompareTo(this.period_vp) != 0)) || (godina.CompareTo(this.godina_vp) != 0))
             {
                 this.sifra_vp = vrsta_posla;
@@ -152,6 +152,7 @@ namespace FinansijskiIzvestaji.Logika.ModelADO
                 catch (Exception exception)
                 {
                     GeneralErrorHandler.OperationErrorStack.AddException("OpstaKontrola.InicijalizujParametreKontrola()", exception);
+                    this.sifra_vp = null;
                     return 0x191;
                 }
             }
