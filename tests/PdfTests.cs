@@ -52,13 +52,13 @@ public class PdfTests
     }
 
     [Fact]
-    public void Bez_knjigovodje_obrazac_nije_upisan()
+    public void Bez_knjigovodje_obrazac_se_upisuje()
     {
         FinIzvestaj fi = Izvestaj("T3-PDF-BK", false);
         string obrazac = Path.Combine(Path.GetTempPath(), "T3-PDF-BK.pdf");
         File.Delete(obrazac);
 
-        Assert.Equal(0x8d, new FinansijskiIzvestajPdf(fi, obrazac).FinansijskiIzvestajObveznikCreatePdf());
-        Assert.False(File.Exists(obrazac));
+        Assert.Equal(0x8c, new FinansijskiIzvestajPdf(fi, obrazac).FinansijskiIzvestajObveznikCreatePdf());
+        Assert.Contains("Test T3-PDF-BK", Tekst(obrazac));
     }
 }

@@ -434,8 +434,8 @@ namespace FinansijskiIzvestaji.Logika.pdf
              cell.MergeRight = 1;
 
              // The remote lookup runs while section III is being built, and its results fill row 3
-             // here and section IV. If no bookkeeper row matches the protocol, the whole form
-             // fails.
+             // here and section IV. If no bookkeeper row matches the protocol, those cells stay
+             // empty.
              ObveznikObrazac.knjigovodja knjigovodja = podaciKnjigovodja(fi.obveznik.protokol);
              cell.AddParagraph(" III - Podaci o licu ovlaštenom za vođenje poslovnih knjiga i sastavljanje finansijskih izvještaja:");
 
@@ -612,7 +612,7 @@ namespace FinansijskiIzvestaji.Logika.pdf
         }
         /// <summary>
         /// Reads the bookkeeper linked to the given protocol. A null protocol is queried as an
-        /// empty string. Throws if there is no match, because Rows[0] is read without a check; if
+        /// empty string. If there is no match, the returned fields stay null; if
         /// there are several matches, only the first is used.
         /// </summary>
         public static knjigovodja podaciKnjigovodja(string protokol)
@@ -620,23 +620,30 @@ namespace FinansijskiIzvestaji.Logika.pdf
             knjigovodja knjig = new knjigovodja();
             MySqlConnection connection;
             string connectionString = Postavke.ConnectionString;
-            connection = new MySqlConnection();
+            using (connection = new MySqlConnection())
+            {
             connection.ConnectionString = connectionString;
             connection.Open();
             string knjigovodstvo = "SELECT sertifikat, ime_prezime, jib,preduzece from knjigovodja where protokol = @protokol";
-            MySqlCommand komanda = new MySqlCommand(knjigovodstvo, connection);
+            using (MySqlCommand komanda = new MySqlCommand(knjigovodstvo, connection))
+            using (MySqlDataAdapter daknjigovodja = new MySqlDataAdapter(komanda))
+            {
             // The protocol is passed as a parameter rather than concatenated, so its content
             // cannot change the query.
             komanda.Parameters.AddWithValue("@protokol", protokol ?? "");
-            MySqlDataAdapter daknjigovodja = new MySqlDataAdapter(komanda);
             DataTable dtknjigovodja = new DataTable();
             daknjigovodja.Fill(dtknjigovodja);
             // Columns are read by position, so their order must match the SELECT list: sertifikat,
             // ime_prezime, jib, preduzece.
+            if (dtknjigovodja.Rows.Count > 0)
+            {
             knjig.sertifikat = dtknjigovodja.Rows[0][0].ToString();
             knjig.ime_prezime = dtknjigovodja.Rows[0][1].ToString();
             knjig.jib = dtknjigovodja.Rows[0][2].ToString();
             knjig.preduzece = dtknjigovodja.Rows[0][3].ToString();
+            }
+            }
+            }
             return knjig;
         }
         /// <summary>
