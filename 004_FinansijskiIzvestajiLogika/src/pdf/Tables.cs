@@ -301,18 +301,24 @@ namespace FinansijskiIzvestaji.Logika.pdf
 
             MySqlConnection con;
             string serverconnectionBilans = Postavke.ConnectionString;
-            con = new MySqlConnection();
+            using (con = new MySqlConnection())
+            {
             con.ConnectionString = serverconnectionBilans;
             con.Open();
             string commandString = "SELECT korigovana_prethodna from korigovana_prethodna where protokol = @protokol";
-            MySqlCommand commandMySql = new MySqlCommand(commandString, con);
+            using (MySqlCommand commandMySql = new MySqlCommand(commandString, con))
+            {
             commandMySql.Parameters.AddWithValue("@protokol", protokol ?? "");
-            MySqlDataAdapter adapter = new MySqlDataAdapter(commandMySql);
+            using (MySqlDataAdapter adapter = new MySqlDataAdapter(commandMySql))
+            {
             DataTable tableMySQL = new DataTable(); adapter.Fill(tableMySQL);
 
             if (tableMySQL.Rows.Count != 0)
             {
                 s = tableMySQL.Rows[0][0].ToString();
+            }
+            }
+            }
             }
             return s;
         }
