@@ -768,8 +768,8 @@ namespace Velmevan
                         OpstinaPretraga = "<SVE>,001 - Milici,002 - Banja Luka,005 - Bijeljina,006 - Bileća,007 - Kozarska Dubica,008 - Gradiška,009 - Krupa na Uni,010 - Bosanski Brod,011 - Novi Grad,012 - Petrovac-Drinić,013 - Šamac,015 - Bratunac,016- Brčko,023  - Čajniče,025 - Čelinac,027 - Derventa,028 - Doboj,031 - Foča,033 - Gacko,034 - Pelagićevo,036 - Ustiprača,038 - Petrovo,041 - Han Pijesak,043 - Jezero,045 - Osmaci,046 - Kalinovik,050 - Ključ-Ribnik,053 - Kotor Varoš,055 - Kupres,056 - Laktaši,059 - Lopare,061 - Ljubinje,064 - Modriča,066 - Vukosavlje,067 - Mrkonjić Grad,069 - Nevesinje,072 - Donji Žabar,074 - Prijedor,075 - Prnjavor,078 - Rogatica,080 - Rudo,081 - Oštra Luka,085 - Kasindo,088 - Lukavica,089 - Pale,090 - Istočni Stari Grad,091 - Trnovo,093 - Kneževo,094 - Sokolac,095 - Srbac,097 - Srebrenica,099 - Berkovići,100 - Šekovići,102 - Šipovo,103 - Teslić,105 - Istočni Drvar,107 - Trebinje,109 - Ugljevik,113 - Višegrad,116 - Vlasenica,119 - Zvornik,135 - Bosanska Kostajnica";
                     }
                 }
-
-                
+                reader.Close();
+                con.Close();
             }
             catch (Exception error)
             {
@@ -778,6 +778,7 @@ namespace Velmevan
                 MessageBox.Show("Nije moguće spojiti se na bazu i pokupiti opštine!!!", "Greška", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
                 greska.upisiGresku(error.ToString(), Korisnik.ToString(), preciznoVrijeme);
+                con.Close();
             }
         }
 

@@ -74,21 +74,22 @@ namespace Velmevan
             else 
             {
                 string query = "DELETE FROM gd_izvjestaj WHERE protokol = @protokol";
-                // This branch uses the form's shared this.con and does not open it, so the delete
-                // works only if that connection is already open when called.
-                MySqlCommand cmd = new MySqlCommand(query, this.con);
+                // This branch uses the local connection and opens it itself.
+                MySqlCommand cmd = new MySqlCommand(query, con);
                 cmd.Parameters.AddWithValue("@protokol", PROTOKOL);
 
 
                 try
                 {
+                    con.Open();
                     cmd.ExecuteNonQuery();
+                    con.Close();
                 }
                 catch (Exception e1)
                 {
                     string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele godišnjih!" + e1);
-                    this.con.Close();
+                    con.Close();
                 }
             }
 
