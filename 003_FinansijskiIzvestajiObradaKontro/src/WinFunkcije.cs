@@ -334,9 +334,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                 System.Diagnostics.Debug.WriteLine("Validacija JIB-a: duzina nije 13 cifara.");
                 return false;
             }
-            // Double.TryParse also accepts signs, a decimal point, exponents and surrounding
-            // spaces, so this check on its own does not guarantee digits only.
-            if (!StringIsNumber(j))
+            if (!j.All(c => c >= '0' && c <= '9'))
             {
                 greskaValidacije = "Validacija JIB-a: JIB sadrži nedozvoljene karaktere, dozvoljene su samo cifre 0-9.";
                 System.Diagnostics.Debug.WriteLine("Validacija JIB-a: JIB sadrzi nedozvoljene karaktere, dozvoljene su samo cifre 0-9.");
@@ -378,7 +376,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                 System.Diagnostics.Debug.WriteLine("Validacija MB-a: duzina nije 8 cifara; za sedmocifrene MB se dodaje 0 na pocetku broja.");
                 return false;
             }
-            if (!StringIsNumber(mb))
+            if (!mb.All(c => c >= '0' && c <= '9'))
             {
                 greskaValidacije = "Validacija MB-a: MB sadrži nedozvoljene karaktere, dozvoljene su samo cifre 0-9.";
                 System.Diagnostics.Debug.WriteLine("Validacija MB-a: MB sadrzi nedozvoljene karaktere, dozvoljene su samo cifre 0-9.");

@@ -107,7 +107,7 @@ namespace FAKTURA_FI
                 greskaValidacije = "Validacija JIB-a: dužina nije 13 cifara.";
                 return false;
             }
-            if (!StringIsNumber(j))
+            if (!j.All(c => c >= '0' && c <= '9'))
             {
                 greskaValidacije = "Validacija JIB-a: JIB sadrži nedozvoljene karaktere, dozvoljene su samo cifre 0-9.";
                 return false;
@@ -138,7 +138,7 @@ namespace FAKTURA_FI
                 greskaValidacije = "Validacija MB-a: dužina nije 8 cifara; za sedmocifrene MB se dodaje 0 na početku broja.";
                 return false;
             }
-            if (!StringIsNumber(mb))
+            if (!mb.All(c => c >= '0' && c <= '9'))
             {
                 greskaValidacije = "Validacija MB-a: MB sadrži nedozvoljene karaktere, dozvoljene su samo cifre 0-9.";
                 return false;
