@@ -155,11 +155,11 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                 this.dgvPregledAopa.Rows[0].Height = h2;
                 r1 = this.dgvPregledAopa.GetRowDisplayRectangle(red, true);
                 r2 = new Rectangle(r1.X, r1.Y, r1.Width, 30);
-                g.FillRectangle(new SolidBrush(Color.LightGray), r2);
+                g.FillRectangle(Brushes.LightGray, r2);
                 g.DrawRectangle(p1, r2);
                 // The text starts a third of the way across and down the band. For a width of 420,
                 // that is x + 140 and y + 10.
-                g.DrawString(text, f, new SolidBrush(Color.Black), r2.X + r2.Width / 3, r2.Y + r2.Height / 3);
+                g.DrawString(text, f, Brushes.Black, r2.X + r2.Width / 3, r2.Y + r2.Height / 3);
             }
             else
             {
@@ -174,12 +174,13 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                         this.dgvPregledAopa.Rows[red].Height = 50;
                         r1 = this.dgvPregledAopa.GetRowDisplayRectangle(red, true);
                         r2 = new Rectangle(r1.X, r1.Y, r1.Width, 30);
-                        g.FillRectangle(new SolidBrush(Color.LightGray), r2);
+                        g.FillRectangle(Brushes.LightGray, r2);
                         g.DrawRectangle(p1, r2);
-                        g.DrawString(text, f, new SolidBrush(Color.Black), r2.X + r2.Width / 3, r2.Y + r2.Height / 3);
+                        g.DrawString(text, f, Brushes.Black, r2.X + r2.Width / 3, r2.Y + r2.Height / 3);
                     }
                 }
             }
+            g.Dispose(); p1.Dispose(); f.Dispose();
         }
         #endregion
 
