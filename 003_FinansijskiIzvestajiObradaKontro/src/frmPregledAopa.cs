@@ -86,12 +86,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
 
                 catch (Exception e)
                 {
-                    // The error is recorded and not rethrown; the grid is cleared and the search ends.
+                    // The error is recorded and not rethrown, so execution continues with whatever
+                    // dr_parametri already holds.
                     GeneralErrorHandler.OperationErrorStack.AddException("PregledAopa.NapuniAope()", e);
-                    this.dgvPregledAopa.DataSource = null;
-                    this.bs_aopi.DataSource = null;
-                    MessageBox.Show("   Ne postoji tabela aop za ovu vrstu posla i period", "OBAVEŠTENJE", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
-                    return;
                 }
 
                 string dataTabela = dr_parametri["tabelaRacunskeKontr"].ToString();
