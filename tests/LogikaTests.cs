@@ -31,6 +31,7 @@ public class LogikaTests
         Assert.Equal("Ana Test", k.usr_ime);
         Assert.Equal(2, k.ovlastenje);
         Assert.Equal(new[] { "011", "023" }, k.usr_opstine);
+        Assert.Equal("Ana Test", ((User)k).usr_ime);   // the same user through a User reference
     }
 
     [Fact]

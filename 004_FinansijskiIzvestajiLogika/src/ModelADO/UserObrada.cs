@@ -6,8 +6,8 @@ using StaticData;
 namespace FinansijskiIzvestaji.Logika.ModelADO
 {
     /// <summary>
-    /// Redeclares every constant, field and property of User with new, so code that sees this
-    /// object through a User reference reads User's separate fields, not the ones filled here.
+    /// Redeclares every constant, field and property of User with new. NapuniKorisnika fills
+    /// User's fields too, so code that sees this object through a User reference reads the same user.
     /// </summary>
     public class UserObrada : User
     {
@@ -100,6 +100,7 @@ namespace FinansijskiIzvestaji.Logika.ModelADO
         /// </summary>
         public new void NapuniKorisnika()
         {
+            base.NapuniKorisnika();
             // The cast needs an Int32, non-null ID column, and Rows[0] needs at least one row.
             user_id = (int)dbResultTable.Rows[0][col_usr_id];
             usr_ime = dbResultTable.Rows[0][col_usr_ime].ToString();
