@@ -296,6 +296,7 @@ public class KontrolaClientTests
             d.Close();
         })));
         Assert.True(velicine > 0);
+        Assert.True(FinansijskiIzvestaji.Logika.ModelADO.StatusPravnogLica.db_StatusPravnogLica.Columns.Contains("statusID"));   // loaded with the sizes, from its own table
 
         Ui.Ctl<CheckBox>(f, "checkBox1").Checked = true;
         var poruke = Ui.Dijalozi(() => Klik(f, "btnIspravka"), "OK");

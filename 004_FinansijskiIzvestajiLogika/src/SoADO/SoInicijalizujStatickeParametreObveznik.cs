@@ -336,8 +336,7 @@ namespace FinansijskiIzvestaji.Logika.SoADO
                 Debug.WriteLine("SoInicijalizujStatickeParametreObveznika:statusiPravnogLica su vec inicijalizovane. ");
                 return true;
             }
-            // Same source table as vratiVerzijeIzvestaja.
-            statusPravnogLica.commandText = "SELECT * FROM ispravka";
+            statusPravnogLica.commandText = "SELECT * FROM status_pravnog_lica";
             statusPravnogLica.createCommandParamNamesAndvaluesTable();
             signal = DBBR.Select(statusPravnogLica);
             if (!stanjeOperacije(signal))
