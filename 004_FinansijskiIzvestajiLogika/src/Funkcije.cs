@@ -14,8 +14,7 @@ namespace FinansijskiIzvestaji.Logika
     public class Funkcije
     {
         /// <summary>
-        /// Only datum is used for the conversion. Convert.ToDateTime parses it with the current
-        /// culture, and the format built above does not take part.
+        /// datum is parsed with dateTimePattern, where "/" stands for dateSeparator.
         /// </summary>
         public static DateTime ConvertStringToDate(string datum, string dateTimePattern, string dateSeparator)
         {
@@ -23,7 +22,7 @@ namespace FinansijskiIzvestaji.Logika
             format.FullDateTimePattern = dateTimePattern;
             format.DateSeparator = dateSeparator;
 
-            return Convert.ToDateTime(datum);
+            return DateTime.ParseExact(datum, dateTimePattern, format);
         }
 
         public static String AppVersion()
