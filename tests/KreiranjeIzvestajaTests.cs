@@ -262,6 +262,7 @@ public class KreiranjeIzvestajaTests
         Assert.Equal(0L, Db.Query("SELECT COUNT(*) FROM gd_izvjestaj WHERE protokol='T5-ZBIR'").Rows[0][0]);
         Assert.Equal(2, Db.Query("SELECT status_unosa FROM preduzece WHERE protokol='T5-ZBIR'").Rows[0][0]);
         Assert.False(File.Exists(pdf));
+        Assert.Equal(0L, Db.Query("SELECT COUNT(*) FROM korigovana_prethodna WHERE protokol='T5-ZBIR'").Rows[0][0]);   // no report, no flag
         f.Dispose();
     }
 
@@ -271,6 +272,7 @@ public class KreiranjeIzvestajaTests
         Obveznik("T5-VEL", velicina: 0);                 // MALO, the values give MIKRO
         var f = Forma("T5-VEL");
         UpisiIzvestaj(f);
+        Upisi(f, "204", "kol_1", "6");                   // over one MIKRO limit, within the other two
 
         var poruke = Ui.Dijalozi(() => Klik(f, "btnKreiranjeIzvestaja"), "OK");
         Assert.Contains("Unesena veličina: MALO\nIzračunata veličina: MIKRO", poruke.Single());

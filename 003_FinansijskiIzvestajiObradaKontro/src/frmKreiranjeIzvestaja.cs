@@ -284,6 +284,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             }
 
             String filepath = "";
+            bool izvestajKreiran = false;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Title = "Save As";
             saveFileDialog.Filter = "Pdf file (*.pdf)|*.pdf";
@@ -306,7 +307,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                     // passed. Otherwise it stays open so the user can correct the report.
                     if (frmKreiranjeIzvestajaKontrolerKI.StanjeOperacije(signal, true) && kontroler.kontrola.zadovoljenaKontrola)
                     {
-
+                        izvestajKreiran = true;
                         Close();
 
                     }
@@ -318,10 +319,9 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                                "\n\nDošlo je do nepredviđenog izvršavanja aplikacije." + ex.ToString(), "OBAVEŠTENJE", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            // Runs whether or not the save dialog was confirmed or the export succeeded. The flag
-            // is written at most once per protokol, because an existing row blocks later inserts,
-            // so later checkbox changes are not stored.
-            if(provjeriDaLiJeUpisanaKorigovanaPrethodna(kontroler.finansijskiIzvestaj.obveznik.protokol) != true)
+            // Runs only for a created report, so the flag holds the checkbox as it was at creation.
+            // It is written at most once per protokol, because an existing row blocks later inserts.
+            if(izvestajKreiran && provjeriDaLiJeUpisanaKorigovanaPrethodna(kontroler.finansijskiIzvestaj.obveznik.protokol) != true)
             {
                 if(checkBox1.Checked)
                 {
@@ -397,6 +397,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             MySqlDataAdapter dataAdapter = new MySqlDataAdapter(cmd);
             DataTable resultsTable = new DataTable();
             dataAdapter.Fill(resultsTable);
+            connection.Close();
             // Requires at least one param_velicina row for this sifra, godina and period; with
             // none, Rows[0] throws. Only the first row is used.
             string aop_prosjek_radnici = resultsTable.Rows[0][0].ToString();
@@ -494,10 +495,10 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             double? godisnjiProsBrojRadnika = (godisnjiBrojRadnika / 2);
             int velicinaIzracunata = -1;
             // Tiers are tested from smallest to largest, and each tier passes when at least two of
-            // the three measures are within its limits. For example, temp4 = 3, an average of
-            // 400000 and temp3 = 100000 fail the first test because 400000 > 250000. They then
-            // meet 400000 <= 1000000 and 3 <= 50, which gives code 0.
-            if ((temp4 <= 5 && godisnjiProsBrojRadnika <= 250000 && temp3 <= 500000))
+            // the three measures are within its limits. For example, temp4 = 6, an average of
+            // 400000 and temp3 = 100000 fail the first test because 6 > 5 and 400000 > 250000.
+            // They then meet 400000 <= 1000000 and 6 <= 50, which gives code 0.
+            if ((temp4 <= 5 && godisnjiProsBrojRadnika <= 250000) || (temp4 <= 5 && temp3 <= 500000) || (godisnjiProsBrojRadnika <= 250000 && temp3 <= 500000))
             {
                 velicinaIzracunata = 3;
             }
@@ -573,6 +574,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             MySqlDataAdapter dataAdapter = new MySqlDataAdapter(cmd);
             DataTable resultsTable = new DataTable();
             dataAdapter.Fill(resultsTable);
+            connection.Close();
             return resultsTable;
         }
         /// <summary>
@@ -608,6 +610,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
             MySqlDataAdapter dataAdapter = new MySqlDataAdapter(cmd);
             DataTable resultsTable = new DataTable();
             dataAdapter.Fill(resultsTable);
+            connection.Close();
             if(resultsTable.Rows.Count != 0)
             {
                 jeUpisana = true;
