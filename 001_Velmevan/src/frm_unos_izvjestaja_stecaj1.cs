@@ -134,7 +134,7 @@ namespace Velmevan
             {
                 // Every error handler records the message, the user and the time through the
                 // shared error logger.
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće spojiti se na bazu i pokupiti opštine!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
                 con.Close();
@@ -185,7 +185,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće uzeti opstinu operatera za arhivu!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
                 con.Close();
@@ -211,7 +211,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"); 
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); 
                 MessageBox.Show("Nije moguće uzeti ID za arhivu!!!" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
                 con.Close();
@@ -254,7 +254,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");    
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");    
                 MessageBox.Show("Nije moguće uzeti ID za arhivu!!!" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime); 
                 con.Close();
@@ -310,7 +310,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguce upisati u bazu da  korisnik vise nije prijavljen!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
             }
@@ -341,7 +341,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele Preduzeća!", " Brisanje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
@@ -373,7 +373,7 @@ namespace Velmevan
                 }
                 catch (Exception ex)
                 {
-                    string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                     MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele polugodišnjih!", " Brisanje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
@@ -396,7 +396,7 @@ namespace Velmevan
                 }
                 catch (Exception ex)
                 {
-                    string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                     MessageBox.Show("Nije moguće obrisati taj izvještaj iz tabele godišnjih!" + ex);
                     con.Close();
@@ -576,7 +576,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 MessageBox.Show("Greška prilikom komunikacije sa bazom!" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
@@ -620,7 +620,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovanje polja polja vrste posla!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
             }
@@ -701,7 +701,7 @@ namespace Velmevan
             }
             catch (Exception ex)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Nije moguće inicijalizovanje polja polja vrste posla!!!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(ex.ToString(), Korisnik.ToString(), dateTime);
             }finally
@@ -888,7 +888,7 @@ namespace Velmevan
             }
             catch (Exception exe)
             {
-                string dateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                string dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 MessageBox.Show("Greška kod spajanja na access bazu", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 greska.upisiGresku(exe.ToString(), Korisnik.ToString(), dateTime);
                 con2.Close();

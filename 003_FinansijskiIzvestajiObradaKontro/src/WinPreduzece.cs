@@ -148,8 +148,7 @@ namespace FinansijskiIzvestaji.Obrada.Kontrola.Klijent.Win
                 izvestaj.AppendText(Environment.NewLine);
                 izvestaj.AppendText("   -Redni broj izveštaja u Registru: " + rBrFi);
                 izvestaj.AppendText(Environment.NewLine);
-                // "hh" is the 12-hour clock with no AM/PM marker, so 14:05 prints as 02:05.
-                izvestaj.AppendText("   -Datum unosa izveštaja: " + datumUnosa.ToString("dd.MM.yyyy hh:mm:ss"));
+                izvestaj.AppendText("   -Datum unosa izveštaja: " + datumUnosa.ToString("dd.MM.yyyy HH:mm:ss"));
                 izvestaj.AppendText(Environment.NewLine);
                 izvestaj.AppendText("   -Primenjeni računovodstveni standardi: " + primenjeniStandardi);
                 izvestaj.AppendText(Environment.NewLine);
