@@ -39,6 +39,7 @@ public class VelmevanTests
     {
         frm_unos_izvjestaja_stecaj unos = null;
         bool splash = false, prijavljen = false;
+        Db.Exec("UPDATE korisnici SET verzija_programa='1.2.3' WHERE ID=999");   // not a number: the check gives false, the start goes on
         Ui.Run(() =>
         {
             Ui.NaFormu = f =>
@@ -53,6 +54,7 @@ public class VelmevanTests
             };
             typeof(LoginForma).Assembly.EntryPoint.Invoke(null, null);
         });
+        Db.Exec("UPDATE korisnici SET verzija_programa='0' WHERE ID=999");
         Assert.True(splash);
         Assert.NotNull(unos);
         Assert.Equal(Korisnik, unos.Korisnik);

@@ -28,11 +28,11 @@ namespace Velmevan.Classes
         /// </summary>
         public bool ProvjeriVerziju(string trenutna_verzija_programa)
         {
-            double verzija_programa_test = Convert.ToDouble(trenutna_verzija_programa);
 
             RegistryKey ParentKey1, ParentKey = Registry.LocalMachine;
             try
             {
+                double verzija_programa_test = Convert.ToDouble(trenutna_verzija_programa);
                
 
                 VerzijaPrograma = Convert.ToDouble( trenutna_verzija_programa);
