@@ -81,7 +81,7 @@ namespace Velmevan.Classes
                 {
 
 
-                    client.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                    client.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["UpdateUser"], System.Configuration.ConfigurationManager.AppSettings["UpdatePassword"]);
                     byte[] arrDestiny = client.DownloadData(url);
                     using (FileStream sourceStream = File.Create(fajl))
                     {
