@@ -614,10 +614,9 @@ namespace Velmevan
                 catch (Exception k)
                 {
                     string vrijeme = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                    // Every exception in the block lands here under the message "company already
-                    // exists", including bad date strings and failures while building the
-                    // protocol.
-                    MessageBox.Show("Preduzeće vec postoji u bazi!"+k ," Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    // Every exception in the block lands here, including bad date strings and
+                    // failures while building the protocol.
+                    MessageBox.Show("Greška prilikom upisa u bazu!\n"+k ," Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     con.Close();
                 }
 

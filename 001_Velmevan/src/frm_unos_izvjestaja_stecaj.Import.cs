@@ -80,8 +80,7 @@ namespace Velmevan
 
         /// <summary>
         /// Inserts the company row, then sets its protocol number and shows that number to the
-        /// operator. Any exception, whatever its cause, is reported as the company already
-        /// existing.
+        /// operator. Any exception is shown with its message, and the entered data stays.
         /// </summary>
         public void ImportBudzetski()
         {
@@ -162,10 +161,9 @@ namespace Velmevan
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show("Preduzeće vec postoji u bazi!", " Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ocistiPodatke();
+                MessageBox.Show("Greška prilikom upisa u bazu!\n" + ex.Message, " Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 con.Close();
             }
             finally

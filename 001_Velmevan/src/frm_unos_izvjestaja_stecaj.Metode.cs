@@ -762,11 +762,10 @@ namespace Velmevan
 
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                MessageBox.Show("Preduzeće vec postoji u bazi!", " Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ocistiPodatke();
+                MessageBox.Show("Greška prilikom upisa u bazu!\n" + ex.Message, " Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 con.Close();
 
             }
@@ -839,8 +838,7 @@ namespace Velmevan
 
             catch (Exception ex)
             {
-                MessageBox.Show("Preduzeće vec postoji u bazi!" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ocistiPodatke();
+                MessageBox.Show("Greška prilikom upisa u bazu!\n" + ex, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 con.Close();
             }
             finally

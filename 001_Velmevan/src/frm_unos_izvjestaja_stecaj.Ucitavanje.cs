@@ -799,8 +799,7 @@ namespace Velmevan
             catch (Exception errorr)
             {
                 string dt1 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                MessageBox.Show("Preduzeće vec postoji u bazi!" + errorr, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ocistiPodatke();
+                MessageBox.Show("Greška prilikom upisa u bazu!\n" + errorr, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 con.Close();
 
             }
