@@ -370,9 +370,9 @@ namespace Velmevan
         {
             TextBox txt1 = sender as TextBox;
             // An empty or whitespace-only value cancels validation and keeps the focus in the
-            // field.
+            // field, with the reason shown beside it.
             e.Cancel = string.IsNullOrWhiteSpace(txt1.Text);
-            errorProvider4.SetError(txt1, "");
+            errorProvider4.SetError(txt1, e.Cancel ? "VEĆINSKI VLASNIK NE MOŽE BITI PRAZAN!" : "");
         }
         #endregion
         #region txt_nazivPreduzeca Validating
@@ -383,12 +383,10 @@ namespace Velmevan
             {
                 TextBox textBox = (TextBox)sender;
 
-                // Removes the character just before the caret. This works only when the disallowed
-                // character is the one just typed. At caret 0 the position becomes -1 and Remove
-                // throws, which the catch turns into an error icon.
-                if (textContainsUnallowedCharacter(textBox.Text, UnallowedCharacters))
+                // Removes each disallowed character wherever it stands and leaves the caret there.
+                while (textContainsUnallowedCharacter(textBox.Text, UnallowedCharacters))
                 {
-                    var position = textBox.SelectionStart - 1;
+                    var position = textBox.Text.IndexOfAny(UnallowedCharacters);
                     textBox.Text = textBox.Text.Remove(position, 1);
                     textBox.SelectionStart = position;
                     textBox.SelectionLength = 0;
